@@ -1,0 +1,51 @@
+using System.IO;
+using System.Text.RegularExpressions;
+
+namespace ReportTool.Utilities.Csv
+{
+    /// <summary>
+    /// Reads the DU 5-minute files, which use code 555. They share a directory with the CU and HiQ
+    /// logs, so only the file name prefix tells them apart.
+    /// </summary>
+    internal class DuEm5MinCsvUtility: AbstractCsvUtility
+    {
+        protected override string[] ControlCodes
+        {
+            get
+            {
+                return new string[] { "555" };
+            }
+        }
+
+        protected override string DataPath
+        {
+            get
+            {
+                return Path.Combine(CsvRootPath, "Data", string.Format("{0}-{1}", SerialNoH, SerialNoL), "OperationalData", "EnergyManagementRef", "AE");
+            }
+        }
+
+        protected override string FileNamePattern
+        {
+            get
+            {
+                return "DU_EnergyManagement_5MIN_????-??-??_????-??-??.csv";
+            }
+        }
+
+        protected override Regex FileNameRegex
+        {
+            get
+            {
+                // The regex captures the start and end dates in the file name. It must match
+                // FileNamePattern.
+                return new Regex(@"^DU_EnergyManagement_5MIN_(\d{4})-(\d{2})-(\d{2})_(\d{4})-(\d{2})-(\d{2})\.csv$");
+            }
+        }
+
+        protected override AbstractCsvRecord ConvertToRecord(string line)
+        {
+            return DuEm5MinCsvRecord.ConvertToRecord(line);
+        }
+    }
+}
