@@ -198,12 +198,12 @@ namespace ReportTool.Dialogs
                     this.TitleText = "ユニット情報の編集"; break;
             }
 
-            // AEを設定
+            // AEを設定（製造番号が設定されたコントローラの AE だけ。EXPn・NOT_M_NETn は Controllers[n-1]）
             this.AeComboBox.AeList = new List<AeEnum>
             {
                 AeEnum.EXP1, AeEnum.EXP2, AeEnum.EXP3, AeEnum.EXP4, AeEnum.EXP5, AeEnum.EXP6, AeEnum.EXP7, AeEnum.EXP8,
                 AeEnum.NOT_M_NET1, AeEnum.NOT_M_NET2, AeEnum.NOT_M_NET3, AeEnum.NOT_M_NET4, AeEnum.NOT_M_NET5, AeEnum.NOT_M_NET6, AeEnum.NOT_M_NET7, AeEnum.NOT_M_NET8
-            };
+            }.Where(ae => !string.IsNullOrEmpty(this._Series.Controllers[ae < AeEnum.NOT_M_NET1 ? (int)ae : ae - AeEnum.NOT_M_NET1].SerialNoH)).ToList();
 
             // 入力補助を設定
             var units = this._Series.Units.Where(t => t.ReportForm == ReportFormEnum.EquipData).ToList();

@@ -5,7 +5,7 @@ namespace ReportTool.Utilities
 {
   public class ValidationUtility
   {
-    public static bool CheckInteger(ErrorProvider ep, Control target, TextBox value, int min, int max, bool isRequired)
+    public static bool CheckInteger(ErrorProvider ep, Control target, TextBox value, int min, int max, bool isRequired = true)
     {
       if (string.IsNullOrEmpty(value.Text))
       {

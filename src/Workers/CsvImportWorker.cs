@@ -186,7 +186,7 @@ namespace ReportTool.Workers
             {
                 foreach (var file in csvPaths)
                 {
-                    var match = Regex.Value.Match(file);
+                    var match = Regex.Value.Match(file.Replace(Path.DirectorySeparatorChar, '\\'));
 
                     if (match.Success)
                     {
@@ -515,13 +515,13 @@ namespace ReportTool.Workers
                        // Builds <serial>\OperationalData under the generation folder, so the
                        // extracted paths have the shape that the patterns in CreateRegexList
                        // expect.
-                       var workingFolder = generationFolder + "\\" + string.Format("{0}-{1}", Series.Controllers[0].SerialNoH, Series.Controllers[0].SerialNoL) + "\\OperationalData";
+                       var workingFolder = Path.Combine(generationFolder, string.Format("{0}-{1}", Controller.SerialNoH, Controller.SerialNoL), "OperationalData");
                        Directory.CreateDirectory(workingFolder);
                        // ZipFile.ExtractToDirectory throws if a file it would write already exists
                        // in the target folder.
                        ZipFile.ExtractToDirectory(zipFilePath, workingFolder);
 
-                       ImportFromPath(e, Controller, generationFolder + "\\");
+                       ImportFromPath(e, Controller, generationFolder + Path.DirectorySeparatorChar);
 
                        // Temporary files are removed only after the copy succeeds. If any earlier
                        // step throws, they stay in the temp folder.
