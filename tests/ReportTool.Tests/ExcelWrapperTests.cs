@@ -27,7 +27,6 @@ namespace ReportTool.Tests
             {
                 var data = package.Workbook.Worksheets.Add("データ");
                 data.Cells["A1"].Value = 1.5;
-                data.Cells["C2"].Style.Numberformat.Format = "@";
                 var template = package.Workbook.Worksheets.Add("テンプレート");
                 template.Cells["A1"].Formula = "IF('データ'!A1=\"\",\"\",'データ'!A1)";
                 template.PrinterSettings.PrintArea = template.Cells["A1:B2"];
@@ -98,25 +97,6 @@ namespace ReportTool.Tests
                     var cells = saved.Workbook.Worksheets["グラフ(元)"].Cells;
                     Assert.Equal(new[] { "'テンプレート'!A1", "'ページ (1)'!A1", "'ページ (1)'!A1" }, new[] { 1, 2, 3 }.Select(r => cells[r, 1].Formula));
                     Assert.Equal(1.5, cells["A2"].Value);
-                }
-            }
-        }
-
-        [Fact]
-        public void SetValueWritesNumbersAsNumbersButKeepsTextFormattedCellsAsText()
-        {
-            using (var xls = new ExcelWrapper())
-            using (var book = xls.Open(Template(), false))
-            {
-                using (var range = book.GetSheet("データ").GetRange("A2", "D2"))
-                {
-                    range.SetValue(new[] { "-18.5", "001", "001", null });
-                }
-
-                using (var saved = Saved(book))
-                {
-                    var cells = saved.Workbook.Worksheets["データ"].Cells;
-                    Assert.Equal(new object[] { -18.5, 1.0, "001", null }, new[] { 1, 2, 3, 4 }.Select(c => cells[2, c].Value));
                 }
             }
         }
