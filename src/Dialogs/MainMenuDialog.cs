@@ -300,8 +300,9 @@ namespace ReportTool.Dialogs
                 // opens in the PDF viewer.
                 if (progressDialog.DialogResult == DialogResult.OK)
                 {
-                    // Excelで出力ファイル起動
-                    Process.Start(saveFileDialog.FileName);
+                    // Excelで出力ファイル起動（関連付けのない環境では起動できないので、ログに残して続ける）
+                    try { Process.Start(saveFileDialog.FileName); }
+                    catch (Win32Exception ex) { LogUtility.GetInstance().Write(ex); }
                 }
             }
         }
@@ -370,8 +371,9 @@ namespace ReportTool.Dialogs
 
                 if (progressDialog.DialogResult == DialogResult.OK)
                 {
-                    // Excelで出力ファイル起動
-                    Process.Start(saveFileDialog.FileName);
+                    // Excelで出力ファイル起動（関連付けのない環境では起動できないので、ログに残して続ける）
+                    try { Process.Start(saveFileDialog.FileName); }
+                    catch (Win32Exception ex) { LogUtility.GetInstance().Write(ex); }
                 }
             }
 
