@@ -1,15 +1,12 @@
 using System;
 using System.IO;
-using System.Text;
 using System.Xml;
-
-using ReportTool.Utilities;
 
 namespace ReportTool.Settings {
     /// <summary>
     /// 環境設定
     /// </summary>
-    public class EnvironmentSetting : ICloneable {
+    public class EnvironmentSetting {
         /// <summary>
         /// CSVファイル保存先フォルダ
         /// </summary>
@@ -21,37 +18,6 @@ namespace ReportTool.Settings {
         /// </summary>
         public EnvironmentSetting() {
             Clear();
-        }
-        /// <summary>
-        /// コピーコンストラクタ
-        /// </summary>
-        /// <param name="setting">コピー対象</param>
-        protected EnvironmentSetting(EnvironmentSetting setting)
-            : this() {
-            this.CsvRootPath = setting.CsvRootPath;
-        }
-        /// <summary>
-        /// コピー
-        /// </summary>
-        /// <returns>コピー</returns>
-        public Object Clone() {
-            return new EnvironmentSetting(this);
-        }
-        #endregion
-
-        #region オーバーライドメソッド
-        /// <summary>
-        /// 文字列化
-        /// </summary>
-        /// <returns>文字列</returns>
-        public override String ToString() {
-            StringBuilder sb = new StringBuilder();
-            sb.AppendFormat("{0} : {1}", nameof(CsvRootPath), CsvRootPath).AppendLine();
-
-            StringBuilder res = new StringBuilder();
-            res.AppendLine(this.GetType().ToString());
-            res.AppendLine(StringUtility.Indent(sb.ToString()));
-            return res.ToString();
         }
         #endregion
 
