@@ -118,13 +118,16 @@ namespace ReportTool.Tests
         }
 
         [Fact]
-        public void LanImportOfTwoDaysLandsTheControllersFiles()
+        public void LanImportOfTwoDaysLandsTheControllersFilesAgainInTheSameRun()
         {
             foreach (var f in Files)
             {
                 Write(Path.Combine(_StandIn.DataFolder, f[0]), f[2]);
             }
             _Series.Controllers[0] = StandInFixture.Controller();
+            AssertImported(Import(ImportSourceEnum.LAN));
+            // 取込の応答が接続を残すと、同じ実行中の 2 回目はホストあたりの接続数の上限で通信エラーになる
+            Directory.Delete(_Environment.CsvRootPath, true);
             AssertImported(Import(ImportSourceEnum.LAN));
         }
 

@@ -29,23 +29,26 @@ namespace ReportTool.Utilities.Http
         try
         {
           var req = (HttpWebRequest)ret.AsyncState;
-          var res = (HttpWebResponse)req.EndGetResponse(ret);
-          if (res.StatusCode == HttpStatusCode.OK)
+          using (var res = (HttpWebResponse)req.EndGetResponse(ret))
           {
-            var charSet = res.CharacterSet;
-            if (string.IsNullOrEmpty(charSet))
+            if (res.StatusCode == HttpStatusCode.OK)
             {
-              charSet = "UTF-8";
+              var charSet = res.CharacterSet;
+              if (string.IsNullOrEmpty(charSet))
+              {
+                charSet = "UTF-8";
+              }
+              HoldResponse(res.GetResponseStream(), charSet);
             }
-            HoldResponse(res.GetResponseStream(), charSet);
+            StatusCode = (int)res.StatusCode;
           }
-          StatusCode = (int)res.StatusCode;
         }
         catch (WebException webex)
         {
           if (webex.Status == WebExceptionStatus.ProtocolError)
           {
             StatusCode = (int)((HttpWebResponse)webex.Response).StatusCode;
+            webex.Response.Close();
           }
           else
           {
