@@ -467,6 +467,10 @@ namespace ReportTool.Settings {
             foreach (ExportSetting export in Exports.Where(e => e.ReportForm == ReportFormEnum.EquipData && e.ModelType == ModelTypeEnum.CU && e.SheetType == SheetTypeEnum.Data && e.ReportType == ReportTypeEnum.Yearly)) {
                 export.Save(xE);
             }
+            xE.AppendChild(xDoc.CreateComment("冷凍機 データシート 日別一括"));
+            foreach (ExportSetting export in Exports.Where(e => e.ReportForm == ReportFormEnum.EquipData && e.ModelType == ModelTypeEnum.CU && e.SheetType == SheetTypeEnum.Data && e.ReportType == ReportTypeEnum.DailyBunch)) {
+                export.Save(xE);
+            }
             xE.AppendChild(xDoc.CreateComment("冷凍機 点検シート 日別"));
             foreach (ExportSetting export in Exports.Where(e => e.ReportForm == ReportFormEnum.EquipData && e.ModelType == ModelTypeEnum.CU && e.SheetType == SheetTypeEnum.Inspection && e.ReportType == ReportTypeEnum.Daily)) {
                 export.Save(xE);
@@ -477,6 +481,10 @@ namespace ReportTool.Settings {
             }
             xE.AppendChild(xDoc.CreateComment("冷凍機 点検シート 年別"));
             foreach (ExportSetting export in Exports.Where(e => e.ReportForm == ReportFormEnum.EquipData && e.ModelType == ModelTypeEnum.CU && e.SheetType == SheetTypeEnum.Inspection && e.ReportType == ReportTypeEnum.Yearly)) {
+                export.Save(xE);
+            }
+            xE.AppendChild(xDoc.CreateComment("冷凍機 点検シート 日別一括"));
+            foreach (ExportSetting export in Exports.Where(e => e.ReportForm == ReportFormEnum.EquipData && e.ModelType == ModelTypeEnum.CU && e.SheetType == SheetTypeEnum.Inspection && e.ReportType == ReportTypeEnum.DailyBunch)) {
                 export.Save(xE);
             }
             // ------------------------------------------------------------------

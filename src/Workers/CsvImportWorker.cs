@@ -288,8 +288,8 @@ namespace ReportTool.Workers
 
             Value = 0;
             // One step for the connection test, six per imported day and one in the finally block.
-            // For example, importing 3 days gives 2 + 3 * 6 + 1 = 21.
-            Maximum = 2 + days * 6 + 1;
+            // For example, importing 3 days gives 1 + 3 * 6 + 1 = 20.
+            Maximum = 1 + days * 6 + 1;
 
             ConnectionTest(e, Controllers);
 
@@ -519,14 +519,19 @@ namespace ReportTool.Workers
                        Directory.CreateDirectory(workingFolder);
                        // ZipFile.ExtractToDirectory throws if a file it would write already exists
                        // in the target folder.
-                       ZipFile.ExtractToDirectory(zipFilePath, workingFolder);
+                       try
+                       {
+                           ZipFile.ExtractToDirectory(zipFilePath, workingFolder);
 
-                       ImportFromPath(e, Controller, generationFolder + Path.DirectorySeparatorChar);
-
-                       // Temporary files are removed only after the copy succeeds. If any earlier
-                       // step throws, they stay in the temp folder.
-                       File.Delete(zipFilePath);
-                       Directory.Delete(generationFolder, true);
+                           ImportFromPath(e, Controller, generationFolder + Path.DirectorySeparatorChar);
+                       }
+                       finally
+                       {
+                           // Temporary files are removed whether the extraction and copy succeed
+                           // or throw.
+                           File.Delete(zipFilePath);
+                           Directory.Delete(generationFolder, true);
+                       }
 
                    }
                    catch (Exception ex)

@@ -23,7 +23,7 @@ namespace ReportTool.Workers {
         private const string INSPECTION_MONTHLY_TEMPLATE_SHEET_NAME = "点検テンプレート(月別)";
         private const string INSPECTION_YEARLY_TEMPLATE_SHEET_NAME = "点検テンプレート(年別)";
         private static string HOURLY_REPORT_ITEM_NAME = "時間／各種データ";
-        private static string DAILY_REPORT_ITEM_NAME = "時間／各種データ";
+        private static string DAILY_REPORT_ITEM_NAME = "日／各種データ";
         private static string MONTHLY_REPORT_ITEM_NAME = "月／各種データ";
         private const string DATA_SHEET_NAME = "データシート ({0})";
         private const string INSPECTION_SHEET_NAME = "点検シート ({0})";

@@ -37,11 +37,11 @@ namespace ReportTool.Tests
         }
 
         /// <summary>
-        /// 冷凍機 30分値の1行：アドレス151の吐出温度と圧縮機運転周波数
+        /// 冷凍機 30分値の1行（833列）：アドレス151の吐出温度・圧縮機運転周波数・AverageRefLevel・LowCutOffValue
         /// </summary>
         private static string CuLine(DateTime ts, string discharge, string frequency)
         {
-            return Line(ts, 705, 1 + 32 * 4, discharge, 1 + 32 * 9, frequency);
+            return Line(ts, 833, 1 + 32 * 4, discharge, 1 + 32 * 9, frequency, 769, "12.5", 801, "50");
         }
 
         private EquipDataExportWorker Export(SheetTypeEnum sheet, ReportTypeEnum type, DateTime date)
@@ -75,7 +75,7 @@ namespace ReportTool.Tests
             {
                 var page = book.Workbook.Worksheets["データシート (1)"];
                 Assert.Equal(new object[] { 7.0, "冷凍庫", "系統１-151", "メーカ", "冷凍機", "7.5kW", "CU-1", "R410A", "2020/04/01" }, Cells(page, "A10", "I10"));
-                Assert.Equal(new object[] { "吐出温度", "圧縮機運転周波数", string.Empty }, Cells(page, "B13", "D13"));
+                Assert.Equal(new object[] { type == ReportTypeEnum.Daily ? "時間／各種データ" : "日／各種データ", "吐出温度", "圧縮機運転周波数", string.Empty }, Cells(page, "A13", "D13"));
                 // 日別：0時は 60.0 と 70.0 の平均、1時は 80.0。月別：1日は3件の平均、2日は 90.0
                 var expected = type == ReportTypeEnum.Daily ? new object[] { "0時", 65.0, 45.0, "1時", 80.0, 60.0 } : new object[] { "1日", 70.0, 50.0, "2日", 90.0, 70.0 };
                 Assert.Equal(expected, Cells(page, "A15", "C16"));

@@ -47,6 +47,7 @@ namespace ReportTool.Tests
 
             a.Exports.First(e => e.ReportType == ReportTypeEnum.Hourly).ExportDateTime = new DateTime(2026, 11, 2, 13, 0, 0);
             a.Exports.First(e => e.SheetType == SheetTypeEnum.Inspection && e.ReportType == ReportTypeEnum.Yearly).ExportDateTime = new DateTime(2025, 1, 1);
+            a.Exports.First(e => e.SheetType == SheetTypeEnum.Data && e.ReportType == ReportTypeEnum.DailyBunch).ExportDateTime = new DateTime(2026, 10, 1);
             var report = a.Reports.First(r => r.ReportForm == ReportFormEnum.RefTemp);
             report.BaseTime = new TimeSpan(6, 30, 0);
             report.Algorithm = AlgorithmEnum.MAX;

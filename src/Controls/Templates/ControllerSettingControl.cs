@@ -175,10 +175,10 @@ namespace ReportTool.Controls.Templates
             controller.Password = Password;
 
             using (var worker = new ConnectionTestWorker(controller, Ae))
+            using (var dialog = new ProgressDialog(worker))
             {
-                var dialog = new ProgressDialog(worker);
-                // Success is reported only when the dialog returns OK. The worker is disposed once
-                // the dialog closes.
+                // Success is reported only when the dialog returns OK. The dialog and the worker
+                // are disposed once the dialog closes.
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
                     MessageUtility.Show(MessageEnum.I_ConnectionSuccess);

@@ -269,8 +269,8 @@ namespace ReportTool.Utilities.Csv
             {
 				if (!CastToFloatArray(values, 705, -799.9f, 799.9f, csv.HICInTemp)
 					|| !CastToFloatArray(values, 737, -799.9f, 799.9f, csv.CondensorOutTemp)
-					|| !CastToFloatArray(values, 769, -7.999f, 7.999f, csv.AverageRefLevel)
-					|| !CastToFloatArray(values, 801, -7.999f, 7.999f, csv.LowCutOffValue)
+					|| !CastToFloatArray(values, 769, -799.9f, 799.9f, csv.AverageRefLevel)
+					|| !CastToFloatArray(values, 801, 0f, 254f, csv.LowCutOffValue)
 					)
                 {
 					return null;

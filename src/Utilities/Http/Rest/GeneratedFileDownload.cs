@@ -42,16 +42,22 @@ namespace ReportTool.Utilities.Http.Rest
             {
                 File.Delete(DirPath + ZipFileName);
             }
-            using (FileStream fileStream = File.Create(DirPath + ZipFileName))
+            try
             {
-                response.CopyTo(fileStream);
-                fileStream.Close();
+                using (FileStream fileStream = File.Create(DirPath + ZipFileName))
+                {
+                    response.CopyTo(fileStream);
+                    fileStream.Close();
+                }
             }
-            // A cancel that arrives while the body is being copied still leaves a partial file, so
-            // it is removed here once the copy ends.
-            if (Canceled && File.Exists(DirPath + ZipFileName))
+            finally
             {
-                File.Delete(DirPath + ZipFileName);
+                // A cancel that arrives while the body is being copied makes the copy throw or
+                // leaves a partial file, so it is removed here once the copy ends either way.
+                if (Canceled && File.Exists(DirPath + ZipFileName))
+                {
+                    File.Delete(DirPath + ZipFileName);
+                }
             }
         }
 
@@ -69,8 +75,8 @@ namespace ReportTool.Utilities.Http.Rest
 
         public override void Cancel()
         {
-            base.Cancel();
             Canceled = true;
+            base.Cancel();
         }
     }
 }

@@ -88,7 +88,10 @@ namespace ReportTool.Utilities.Http.Xml
     private int GetPasswordKey()
     {
       var rand = new byte[4];
-      new RNGCryptoServiceProvider().GetBytes(rand);
+      using (var rng = new RNGCryptoServiceProvider())
+      {
+        rng.GetBytes(rand);
+      }
       int n = Math.Abs(BitConverter.ToInt32(rand, 0)) % 100000;
       return n - n % 10 + n % 4 + 1;
     }
