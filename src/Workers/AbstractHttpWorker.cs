@@ -30,7 +30,7 @@ namespace ReportTool.Workers
             ipAddress = null;
             try
             {
-                ipAddress = Dns.GetHostAddresses(host).FirstOrDefault(by => by.AddressFamily == AddressFamily.InterNetwork);
+                ipAddress = Dns.GetHostAddresses(host).FirstOrDefault(address => address.AddressFamily == AddressFamily.InterNetwork);
             }
             catch (SocketException)
             {
@@ -129,9 +129,9 @@ namespace ReportTool.Workers
         /// <summary>
         /// 運転データ CSV の生成を要求する
         /// </summary>
-        protected bool SendOperatingDataCsvGenerationCommand(DoWorkEventArgs e, IPAddress ipAddress, string sessionId, DataTypeEnum[] dataTypeArray, DateTime date, DateTime endDate, out string fileGenerationNo)
+        protected bool SendOperatingDataCsvGenerationCommand(DoWorkEventArgs e, IPAddress ipAddress, string sessionId, DataTypeEnum[] dataTypeArray, DateTime startDate, DateTime endDate, out string fileGenerationNo)
         {
-            var request = new OperatingDataCsvGeneration(sessionId, dataTypeArray, date, endDate);
+            var request = new OperatingDataCsvGeneration(sessionId, dataTypeArray, startDate, endDate);
             fileGenerationNo = null;
             if (!Send(e, ipAddress, request, true))
             {
@@ -178,16 +178,16 @@ namespace ReportTool.Workers
         /// 生成されたファイル（zip）をフォルダへ受け取る
         /// </summary>
         /// <param name="dirPath">受け取るフォルダ（区切り文字で終わる）</param>
-        /// <param name="filePath">zip のファイル名</param>
-        protected bool SendGeneratedFileDownload(DoWorkEventArgs e, IPAddress ipAddress, string sessionId, string fileGenerationNo, string dirPath, out string filePath)
+        /// <param name="zipFileName">zip のファイル名</param>
+        protected bool SendGeneratedFileDownload(DoWorkEventArgs e, IPAddress ipAddress, string sessionId, string fileGenerationNo, string dirPath, out string zipFileName)
         {
             var request = new GeneratedFileDownload(sessionId, fileGenerationNo, dirPath);
-            filePath = null;
+            zipFileName = null;
             if (!Send(e, ipAddress, request, true))
             {
                 return false;
             }
-            filePath = request.ZipFileName;
+            zipFileName = request.ZipFileName;
             return true;
         }
         #endregion

@@ -92,7 +92,7 @@ namespace ReportTool.Workers
         {
 
             // Only controllers that have a USB serial folder name are looked for on the drive.
-            var Controllers = Series.Controllers.Where((by) => { return !string.IsNullOrEmpty(by.UsbImportSerialNo); }).ToList();
+            var Controllers = Series.Controllers.Where((controller) => { return !string.IsNullOrEmpty(controller.UsbImportSerialNo); }).ToList();
 
             List<string[]> copyList = new List<string[]>();
 
@@ -182,15 +182,15 @@ namespace ReportTool.Workers
 
             // The outer loop runs over the patterns, so the copy list is grouped by file type. A
             // file that matches more than one pattern is added once for each match.
-            foreach (var Regex in RegexList)
+            foreach (var pattern in RegexList)
             {
                 foreach (var file in csvPaths)
                 {
-                    var match = Regex.Value.Match(file.Replace(Path.DirectorySeparatorChar, '\\'));
+                    var match = pattern.Value.Match(file.Replace(Path.DirectorySeparatorChar, '\\'));
 
                     if (match.Success)
                     {
-                        var destPath = this.GetCsvPath(Regex.Key, match, Path.GetFileName(file));
+                        var destPath = this.GetCsvPath(pattern.Key, match, Path.GetFileName(file));
                         if (destPath != null)
                         {
                             copyList.Add(new string[] { file, destPath });
@@ -269,9 +269,9 @@ namespace ReportTool.Workers
 
             // A controller is used over LAN only when its host, credentials and both serial-number
             // parts are all set.
-            var Controllers = Series.Controllers.Where((by) => { return !string.IsNullOrEmpty(by.HostIpAddress) && !string.IsNullOrEmpty(by.UserName)
-                    && !string.IsNullOrEmpty(by.Password) && !string.IsNullOrEmpty(by.SerialNoH)
-                    && !string.IsNullOrEmpty(by.SerialNoL); }).ToList();
+            var Controllers = Series.Controllers.Where((controller) => { return !string.IsNullOrEmpty(controller.HostIpAddress) && !string.IsNullOrEmpty(controller.UserName)
+                    && !string.IsNullOrEmpty(controller.Password) && !string.IsNullOrEmpty(controller.SerialNoH)
+                    && !string.IsNullOrEmpty(controller.SerialNoL); }).ToList();
 
             // No usable controller is reported as a communication error, and the progress bar is
             // not started.
@@ -299,7 +299,7 @@ namespace ReportTool.Workers
                 return;
             }
 
-            // The connection-test tasks report failures by setting Exception instead of throwing,
+            // The connection-test tasks report failures by setting ErrorMessage or Exception instead of throwing,
             // so this check is the only thing that stops the import after a failed test.
             if (!string.IsNullOrEmpty(this.ErrorMessage) || this.Exception != null)
             {
@@ -318,7 +318,7 @@ namespace ReportTool.Workers
                 {
                     var isLastDay = (i == (days - 1));
 
-                    var date2 = ImportFrom.AddDays(i);
+                    var date = ImportFrom.AddDays(i);
 
                     var dataTypeList = new DataTypeEnum[] { 
                         DataTypeEnum.EnergyManagement_5MIN,
@@ -326,7 +326,7 @@ namespace ReportTool.Workers
                         DataTypeEnum.LowTempUnit_30MIN,
                     };
 
-                    ImportFile(e, Controllers, dataTypeList, date2, date2, isLastDay);
+                    ImportFile(e, Controllers, dataTypeList, date, date, isLastDay);
 
                     if (CancellationPending)
                     {
@@ -360,12 +360,12 @@ namespace ReportTool.Workers
 
         private void ConnectionTest(DoWorkEventArgs e, List<ControllerSetting> targetList)
         {
-            var targetTask = new Func<int, Task>((_) =>
+            var targetTask = new Func<int, Task>((index) =>
             {
-                Task startTask = Task.Factory.StartNew(() =>
+                return Task.Factory.StartNew(() =>
                 {
 
-                    var Controller = targetList[_];
+                    var Controller = targetList[index];
 
                     IPAddress ipAddress;
                     string sessionId = string.Empty;
@@ -407,8 +407,6 @@ namespace ReportTool.Workers
                     }
                 });
 
-                return startTask;
-
             });
 
             Task[] taskArray = new Task[targetList.Count];
@@ -434,18 +432,18 @@ namespace ReportTool.Workers
         /// <param name="e"></param>
         /// <param name="targetList"></param>
         /// <param name="dataTypeArray"></param>
-        /// <param name="date"></param>
-        private void ImportFile(DoWorkEventArgs e, List<ControllerSetting> targetList, DataTypeEnum[] dataTypeArray, DateTime date, DateTime endDate, bool isLastDay)
+        /// <param name="startDate"></param>
+        private void ImportFile(DoWorkEventArgs e, List<ControllerSetting> targetList, DataTypeEnum[] dataTypeArray, DateTime startDate, DateTime endDate, bool isLastDay)
         {
 
             // Each task receives its controller index and the same date range, so all controllers
             // export the same day in parallel.
-            var targetTask = new Func<int, DataTypeEnum[], Task>((_ , _dataType) =>
+            var targetTask = new Func<int, DataTypeEnum[], Task>((index, dataTypes) =>
             {
-                Task startTask = Task.Factory.StartNew(() =>
+                return Task.Factory.StartNew(() =>
                {
 
-                   var Controller = targetList[_];
+                   var Controller = targetList[index];
 
                    IPAddress ipAddress;
                    string sessionId = string.Empty;
@@ -471,7 +469,7 @@ namespace ReportTool.Workers
                            return;
                        }
 
-                       if (!SendOperatingDataCsvGenerationCommand(e, ipAddress, sessionId, _dataType, date, endDate, out fileGenerationNo))
+                       if (!SendOperatingDataCsvGenerationCommand(e, ipAddress, sessionId, dataTypes, startDate, endDate, out fileGenerationNo))
                        {
                            return;
                        }
@@ -499,8 +497,8 @@ namespace ReportTool.Workers
                        }
 
                        var tempPath = Path.GetTempPath();
-                       var filePath = string.Empty;
-                       if (!SendGeneratedFileDownload(e, ipAddress, sessionId, fileGenerationNo, tempPath, out filePath))
+                       var zipFileName = string.Empty;
+                       if (!SendGeneratedFileDownload(e, ipAddress, sessionId, fileGenerationNo, tempPath, out zipFileName))
                        {
                            this.SendCancelFileGeneration(e, ipAddress, sessionId, fileGenerationNo);
                            return;
@@ -510,7 +508,7 @@ namespace ReportTool.Workers
                        // IOException if one would resolve outside the temp folder, and the catch
                        // below stores it in Exception.
                        var generationFolder = GetPathInsideFolder(tempPath, fileGenerationNo);
-                       var zipFilePath = GetPathInsideFolder(tempPath, filePath);
+                       var zipFilePath = GetPathInsideFolder(tempPath, zipFileName);
 
                        // Builds <serial>\OperationalData under the generation folder, so the
                        // extracted paths have the shape that the patterns in CreateRegexList
@@ -539,8 +537,6 @@ namespace ReportTool.Workers
                        this.Exception = ex;
                    }
                });
-
-                return startTask;
 
             });
 

@@ -168,7 +168,7 @@ namespace ReportTool.Workers {
                 try {
                     using (ExcelWrapper.Workbook book = xls.Open(TemplateFile, false)) {
                         ExcelWrapper.Worksheet tempSheet = book.GetSheet(DATA_TEMPORARY_SHEET_NAME);
-                        ExcelWrapper.Worksheet dataSheet = book.GetSheet(TemplateSheetName);
+                        ExcelWrapper.Worksheet templateSheet = book.GetSheet(TemplateSheetName);
 
                         SetReportDateTime(tempSheet, export.ExportDateTime);    // 対象日時
                         SetExportDateTime(tempSheet, DateTime.Today);           // 作成日
@@ -192,7 +192,7 @@ namespace ReportTool.Workers {
                             // page and 25 units, pages 1 and 2 are made here and page 3, holding 5
                             // units, is made after the loop.
                             if (++unitNo >= unitsPerPage) {
-                                SheetBreak(xls, book, dataSheet, unitsPerPage, sheetNo);
+                                SheetBreak(xls, book, templateSheet, unitsPerPage, sheetNo);
                                 ClearDataSheet(tempSheet, unitsPerPage);
                                 sheetNo++;
                                 unitNo = 0;
@@ -211,7 +211,7 @@ namespace ReportTool.Workers {
                         // Writes the last partial page. When the unit count is an exact multiple
                         // of unitsPerPage, this page was already made inside the loop.
                         if (unitNo > 0) {
-                            SheetBreak(xls, book, dataSheet, unitsPerPage, sheetNo);
+                            SheetBreak(xls, book, templateSheet, unitsPerPage, sheetNo);
                             ClearDataSheet(tempSheet, unitsPerPage);
                         }
 
@@ -262,7 +262,7 @@ namespace ReportTool.Workers {
                 try {
                     using (ExcelWrapper.Workbook book = xls.Open(TemplateFile, false)) {
                         ExcelWrapper.Worksheet tempSheet = book.GetSheet(DATA_TEMPORARY_SHEET_NAME);
-                        ExcelWrapper.Worksheet dataSheet = book.GetSheet(TemplateSheetName);
+                        ExcelWrapper.Worksheet templateSheet = book.GetSheet(TemplateSheetName);
 
                         SetReportDateTime(tempSheet, export.ExportDateTime);    // 対象日時
                         SetExportDateTime(tempSheet, DateTime.Today);           // 作成日
@@ -282,7 +282,7 @@ namespace ReportTool.Workers {
                             }
 
                             if (++unitNo >= unitsPerPage) {
-                                SheetBreak(xls, book, dataSheet, unitsPerPage, sheetNo);
+                                SheetBreak(xls, book, templateSheet, unitsPerPage, sheetNo);
                                 ClearDataSheet(tempSheet, unitsPerPage);
                                 sheetNo++;
                                 unitNo = 0;
@@ -297,7 +297,7 @@ namespace ReportTool.Workers {
                         }
 
                         if (unitNo > 0) {
-                            SheetBreak(xls, book, dataSheet, unitsPerPage, sheetNo);
+                            SheetBreak(xls, book, templateSheet, unitsPerPage, sheetNo);
                             ClearDataSheet(tempSheet, unitsPerPage);
                         }
 
@@ -438,13 +438,12 @@ namespace ReportTool.Workers {
         /// <summary>
         /// Copies the page template under the numbered name. Copying and pasting the contents over
         /// the same cells leaves the page independent of the work sheet, so clearing the work sheet
-        /// for the next page does not change pages already made. The template sheet is passed in as
-        /// tempSheet.
+        /// for the next page does not change pages already made.
         /// </summary>
-        private void SheetBreak(ExcelWrapper xls, ExcelWrapper.Workbook book, ExcelWrapper.Worksheet tempSheet, int unitsPerPage, int pageNo) {
+        private void SheetBreak(ExcelWrapper xls, ExcelWrapper.Workbook book, ExcelWrapper.Worksheet templateSheet, int unitsPerPage, int pageNo) {
             string sheetName = this.SheetType == SheetTypeEnum.Data ? DATA_SHEET_NAME : INSPECTION_SHEET_NAME;
 
-            ExcelWrapper.Worksheet sheet = book.CopyWorksheet(xls, tempSheet, String.Format(sheetName, pageNo));    // 「データシート (1)」
+            ExcelWrapper.Worksheet sheet = book.CopyWorksheet(xls, templateSheet, String.Format(sheetName, pageNo));    // 「データシート (1)」
             using (ExcelWrapper.Cells cells = sheet.GetCells()) {
                 cells.Copy();
                 cells.PasteContents();

@@ -483,24 +483,24 @@ namespace ReportTool.Workers
 								// One chart row was filled per charted unit, starting at row 4, so
 								// chrRowNo - 4 is the number of series to keep.
 								graph.DeleteSeries(chrRowNo - 4);
-								bool temp = groupMap
+								bool hasTempChart = groupMap
 									.Where(group => group.Value.Exists(unit => unit.GraphRefTempVisible || unit.GraphOutsideTempVisible || unit.GraphOptionSensorVisible)).Count() > 0;
-								bool hmdt = groupMap
+								bool hasHumidityChart = groupMap
 									.Where(group => group.Value.Exists(unit => unit.GraphRefHumidityVisible)).Count() > 0;
 								// When temperature and humidity are both charted, humidity goes on
 								// the secondary axis so each keeps its own range from the report
 								// setting.
-								if (temp && hmdt)
+								if (hasTempChart && hasHumidityChart)
 								{
 									graph.SeriesAxis2("庫内湿度");
 									graph.SetAxisY(report.LowerTemp, report.UpperTemp, report.LowerTemp, false);
 									graph.SetAxisY(report.LowerHumidity, report.UpperHumidity, report.LowerHumidity, true);
 								}
-								else if (!temp && hmdt)
+								else if (!hasTempChart && hasHumidityChart)
 								{
 									graph.SetAxisY(report.LowerHumidity, report.UpperHumidity, report.LowerHumidity, false);
 								}
-								else if (temp && !hmdt)
+								else if (hasTempChart && !hasHumidityChart)
 								{
 									graph.SetAxisY(report.LowerTemp, report.UpperTemp, report.LowerTemp, false);
 								}
@@ -726,42 +726,42 @@ namespace ReportTool.Workers
 			// プログレスバーの最大値に処理回数（日数×対象機器数×専用単位数）を加算する。
 			this.Maximum += days * targets.Count() * 3;
 			List<AbstractCsvUtility> csvList = new List<AbstractCsvUtility>();
-			Func<AbstractCsvUtility, bool> f = e =>
+			Func<AbstractCsvUtility, bool> readCsvFile = csv =>
 			{
 				// --- CSVファイルを読み込む ---
-				string path = string.Empty;   // 1つ前に読み込んだCSVファイルのパス
+				string lastFilePath = string.Empty;   // 1つ前に読み込んだCSVファイルのパス
 				// Days are read from last to first. A path equal to the one just read is skipped,
 				// so a file that covers several days is loaded only once.
 				for (int i = days; i > 0 && !this.CancellationPending; i--)
 				{
-					string filePath = e.GetFilePath(exportDateTime.AddDays(i - 1));
-					if (filePath != null && path != filePath && e.ReadFile(filePath))
+					string filePath = csv.GetFilePath(exportDateTime.AddDays(i - 1));
+					if (filePath != null && lastFilePath != filePath && csv.ReadFile(filePath))
 					{
-						path = filePath;
+						lastFilePath = filePath;
 					}
 					this.PerformProgress();
 				}
 				// Only utilities that produced records are kept. If none did, the method returns
 				// null and the caller reports that no CSV file was found.
-				if (e.Records.Count > 0)
+				if (csv.Records.Count > 0)
 				{
-					csvList.Add(e);
+					csvList.Add(csv);
 				}
 				return true;
 			};
 			foreach (var target in targets)
 			{
-				f(new IcEm5MinCsvUtility() { CsvRootPath = this.Environment.CsvRootPath, SerialNoH = target.SerialNoH, SerialNoL = target.SerialNoL });
+				readCsvFile(new IcEm5MinCsvUtility() { CsvRootPath = this.Environment.CsvRootPath, SerialNoH = target.SerialNoH, SerialNoL = target.SerialNoL });
 				if (this.CancellationPending)
 				{
 					break;
 				}
-				f(new HiQEm5MinCsvUtility() { CsvRootPath = this.Environment.CsvRootPath, SerialNoH = target.SerialNoH, SerialNoL = target.SerialNoL });
+				readCsvFile(new HiQEm5MinCsvUtility() { CsvRootPath = this.Environment.CsvRootPath, SerialNoH = target.SerialNoH, SerialNoL = target.SerialNoL });
 				if (this.CancellationPending)
 				{
 					break;
 				}
-				f(new DuEm5MinCsvUtility() { CsvRootPath = this.Environment.CsvRootPath, SerialNoH = target.SerialNoH, SerialNoL = target.SerialNoL });
+				readCsvFile(new DuEm5MinCsvUtility() { CsvRootPath = this.Environment.CsvRootPath, SerialNoH = target.SerialNoH, SerialNoL = target.SerialNoL });
 				if (this.CancellationPending)
 				{
 					break;

@@ -24,12 +24,12 @@ namespace ReportTool.Utilities.Http
     public void SendRequest(IPAddress ipAddress)
     {
       Request = CreateRequest(ipAddress);
-      Request.BeginGetResponse((ret) =>
+      Request.BeginGetResponse((asyncResult) =>
       {
         try
         {
-          var req = (HttpWebRequest)ret.AsyncState;
-          using (var res = (HttpWebResponse)req.EndGetResponse(ret))
+          var req = (HttpWebRequest)asyncResult.AsyncState;
+          using (var res = (HttpWebResponse)req.EndGetResponse(asyncResult))
           {
             if (res.StatusCode == HttpStatusCode.OK)
             {

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
 
 namespace ReportTool.Utilities.Http.Rest
 {
@@ -27,7 +28,7 @@ namespace ReportTool.Utilities.Http.Rest
     public override string ToString()
     {
       var response = new List<string>();
-      if (StatusCode == 200)
+      if (StatusCode == (int)HttpStatusCode.OK)
       {
         response.Add($"{nameof(File_Id)}={File_Id}");
       }

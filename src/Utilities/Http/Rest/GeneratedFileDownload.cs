@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
 
 namespace ReportTool.Utilities.Http.Rest
 {
@@ -65,7 +66,7 @@ namespace ReportTool.Utilities.Http.Rest
         {
             List<String> stringList = new List<string>();
             // File details are logged only for a 200 response.
-            if (StatusCode == 200)
+            if (StatusCode == (int)HttpStatusCode.OK)
             {
                 stringList.Add(string.Format("{0}={1}", "DirPath", DirPath));
                 stringList.Add(string.Format("{0}={1}", "FileId", FileId));

@@ -50,8 +50,7 @@ namespace ReportTool.Utilities.Http.Rest
     {
       using (var reader = new StreamReader(response, Encoding.GetEncoding(charSet)))
       {
-        var token = reader.ReadToEnd();
-        Token = token;
+        Token = reader.ReadToEnd();
       }
     }
 

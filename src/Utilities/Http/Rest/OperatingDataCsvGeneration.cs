@@ -2,6 +2,7 @@ using System;
 using ReportTool.Enums;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Json;
 using System.Text;
@@ -26,24 +27,24 @@ namespace ReportTool.Utilities.Http.Rest
             this.Result = ResultEnum.None;
         }
 
-        public OperatingDataCsvGeneration(string token, DataTypeEnum[] dataTypeArray, DateTime date, DateTime endDate)
+        public OperatingDataCsvGeneration(string token, DataTypeEnum[] dataTypeArray, DateTime startDate, DateTime endDate)
             : this(token)
         {
-            string str = string.Empty;
-            int num = 0;
+            string targetData = string.Empty;
+            int count = 0;
             // Builds a comma-separated list with no trailing comma, e.g. two types give
             // "LowTempUnit_5MIN,LowTempUnit_30MIN".
             foreach (DataTypeEnum dataType in dataTypeArray)
             {
-                ++num;
-                str += EnumStringAttribute.GetString(dataType);
-                if (dataTypeArray.Length > num)
-                    str += ",";
+                ++count;
+                targetData += EnumStringAttribute.GetString(dataType);
+                if (dataTypeArray.Length > count)
+                    targetData += ",";
             }
-            this.Parameters.Add("target_data", str);
+            this.Parameters.Add("target_data", targetData);
             // Dates are sent as "yyyy/MM/dd" and the time of day is dropped, so the range covers
             // whole days.
-            this.Parameters.Add("start_date", date.ToString("yyyy/MM/dd"));
+            this.Parameters.Add("start_date", startDate.ToString("yyyy/MM/dd"));
             this.Parameters.Add("end_date", endDate.ToString("yyyy/MM/dd"));
         }
 
@@ -53,14 +54,13 @@ namespace ReportTool.Utilities.Http.Rest
             // UTF-8, because DataContractJsonSerializer reads the JSON from bytes.
             using (StreamReader streamReader = new StreamReader(response, Encoding.GetEncoding(charSet)))
             {
-                string s = streamReader.ReadToEnd();
+                string json = streamReader.ReadToEnd();
                 // An empty body leaves FileId null and Result None.
-                if (string.IsNullOrEmpty(s))
+                if (string.IsNullOrEmpty(json))
                     return;
-                string json = s;
                 using (MemoryStream memoryStream = new MemoryStream(Encoding.UTF8.GetBytes(json)))
                 {
-                    OperatingDataCsvGeneration.JsonData jsonData = (OperatingDataCsvGeneration.JsonData)new DataContractJsonSerializer(typeof(OperatingDataCsvGeneration.JsonData)).ReadObject((Stream)memoryStream);
+                    OperatingDataCsvGeneration.JsonData jsonData = (OperatingDataCsvGeneration.JsonData)new DataContractJsonSerializer(typeof(OperatingDataCsvGeneration.JsonData)).ReadObject(memoryStream);
                     this.FileId = jsonData.file_id;
                 }
                 this.Result = ResultEnum.OK;
@@ -70,7 +70,7 @@ namespace ReportTool.Utilities.Http.Rest
         public override string ToString()
         {
             List<String> stringList = new List<string>();
-            if (this.StatusCode == 200)
+            if (this.StatusCode == (int)HttpStatusCode.OK)
             {
                 stringList.Add(string.Format("{0}={1}", "FileId", this.FileId));
             }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Net;
 using System.Xml;
 
 namespace ReportTool.Utilities.Http.Xml
@@ -91,7 +92,7 @@ namespace ReportTool.Utilities.Http.Xml
     public override string ToString()
     {
       var response = new List<string>();
-      if (StatusCode == 200)
+      if (StatusCode == (int)HttpStatusCode.OK)
       {
         response.Add($"{nameof(ProcessState)}={ProcessState}");
         response.Add($"{nameof(Result)}={Result}");

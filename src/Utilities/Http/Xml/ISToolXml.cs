@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Net;
 using System.Xml;
 
 namespace ReportTool.Utilities.Http.Xml
@@ -56,7 +57,7 @@ namespace ReportTool.Utilities.Http.Xml
     public override string ToString()
     {
       var response = new List<string>();
-      if (StatusCode == 200)
+      if (StatusCode == (int)HttpStatusCode.OK)
       {
         response.Add($"{nameof(RToolVersion)}={RToolVersion}");
       }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Net;
 using System.Xml;
 
 namespace ReportTool.Utilities.Http.Xml
@@ -69,10 +70,10 @@ namespace ReportTool.Utilities.Http.Xml
             this.Model = attribute.Value;
             break;
           case "UseMnet":
-            UseMnetEnum evalue;
-            if (Enum.TryParse(attribute.Value, out evalue) == true)
+            UseMnetEnum useMnet;
+            if (Enum.TryParse(attribute.Value, out useMnet) == true)
             {
-              this.UseMnet = evalue;
+              this.UseMnet = useMnet;
             }
             break;
         }
@@ -82,7 +83,7 @@ namespace ReportTool.Utilities.Http.Xml
     public override string ToString()
     {
       var response = new List<string>();
-      if (StatusCode == 200)
+      if (StatusCode == (int)HttpStatusCode.OK)
       {
         response.Add($"{nameof(Number)}={Number}");
         response.Add($"{nameof(Version)}={Version}");

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Net;
 using System.Security.Cryptography;
 using System.Xml;
 
@@ -78,7 +79,7 @@ namespace ReportTool.Utilities.Http.Xml
     public override string ToString()
     {
       var response = new List<string>();
-      if (StatusCode == 200)
+      if (StatusCode == (int)HttpStatusCode.OK)
       {
         response.Add($"{nameof(UserCategory)}={UserCategory}");
       }
