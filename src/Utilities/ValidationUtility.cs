@@ -5,9 +5,9 @@ namespace ReportTool.Utilities
 {
   public class ValidationUtility
   {
-    public static bool CheckInteger(ErrorProvider ep, Control target, TextBox value, int min, int max, bool isRequired = true)
+    public static bool CheckInteger(ErrorProvider ep, Control target, TextBox textBox, int min, int max, bool isRequired = true)
     {
-      if (string.IsNullOrEmpty(value.Text))
+      if (string.IsNullOrEmpty(textBox.Text))
       {
         if (isRequired)
         {
@@ -20,14 +20,14 @@ namespace ReportTool.Utilities
         }
       }
 
-      int num;
-      if (int.TryParse(value.Text, out num) == false)
+      int number;
+      if (int.TryParse(textBox.Text, out number) == false)
       {
         ep.SetError(target, MessageEnum.E_InputFormatWrong.GetMessage());
         return false;
       }
 
-      if (NumericUtility.CheckRange(num, min, max) == false)
+      if (NumericUtility.CheckRange(number, min, max) == false)
       {
         ep.SetError(target, MessageEnum.E_InputHasWrong.GetMessage());
         return false;

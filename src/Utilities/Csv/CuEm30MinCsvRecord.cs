@@ -172,33 +172,33 @@ namespace ReportTool.Utilities.Csv
 		private CuEm30MinCsvRecord()
         {
 			// 32 slots cover addresses 151..182. Each CSV block below is 32 columns wide to match.
-			int num = 32;
-			LowPressure = new float?[num];
-			HighPressure = new float?[num];
-			HighPressureSaturationTemp = new float?[num];
-			LiquidPipeTemp = new float?[num];
-			DischargeTemp = new float?[num];
-			SuctionTemp = new float?[num];
-			OutdoorTemp = new float?[num];
-			TargetEvaporatingTemp = new float?[num];
-			TargetCondensingTemp = new float?[num];
-			CompressorOperatingFreq = new int?[num];
-			PreArarmLackOfRefrigerant = new int?[num];
-			PreArarmLiquidBack = new int?[num];
-			PreArarmCloggingCondenser = new int?[num];
-			PreArarmShortCycle = new int?[num];
-			PreArarmHighAmbientTemp = new int?[num];
-			PreArarmCompOperationTime = new int?[num];
-			PreArarmSensorTrouble = new int?[num];
-			ErrorLevel = new int?[num];
-			ControlMode = new int?[num];
-			Demand = new int?[num];
-			DemandLevel = new int?[num];
-			DemandControl = new int?[num];
-			HICInTemp = new float?[num];
-			CondensorOutTemp = new float?[num];
-			AverageRefLevel = new float?[num];
-			LowCutOffValue = new float?[num];
+			int slotCount = 32;
+			LowPressure = new float?[slotCount];
+			HighPressure = new float?[slotCount];
+			HighPressureSaturationTemp = new float?[slotCount];
+			LiquidPipeTemp = new float?[slotCount];
+			DischargeTemp = new float?[slotCount];
+			SuctionTemp = new float?[slotCount];
+			OutdoorTemp = new float?[slotCount];
+			TargetEvaporatingTemp = new float?[slotCount];
+			TargetCondensingTemp = new float?[slotCount];
+			CompressorOperatingFreq = new int?[slotCount];
+			PreArarmLackOfRefrigerant = new int?[slotCount];
+			PreArarmLiquidBack = new int?[slotCount];
+			PreArarmCloggingCondenser = new int?[slotCount];
+			PreArarmShortCycle = new int?[slotCount];
+			PreArarmHighAmbientTemp = new int?[slotCount];
+			PreArarmCompOperationTime = new int?[slotCount];
+			PreArarmSensorTrouble = new int?[slotCount];
+			ErrorLevel = new int?[slotCount];
+			ControlMode = new int?[slotCount];
+			Demand = new int?[slotCount];
+			DemandLevel = new int?[slotCount];
+			DemandControl = new int?[slotCount];
+			HICInTemp = new float?[slotCount];
+			CondensorOutTemp = new float?[slotCount];
+			AverageRefLevel = new float?[slotCount];
+			LowCutOffValue = new float?[slotCount];
 		}
 
 		/// <summary>
@@ -224,7 +224,7 @@ namespace ReportTool.Utilities.Csv
 				return null;
             }
 
-			var csv = new CuEm30MinCsvRecord()
+			var record = new CuEm30MinCsvRecord()
 			{
 				TimeStamp = dt,
 			};
@@ -233,31 +233,31 @@ namespace ReportTool.Utilities.Csv
             // HighPressure before LowPressure, so the block order here does not follow the
             // property order. If any block fails its range or allowed-value check, the whole row
             // is dropped.
-            if (!CastToFloatArray(values, 1, -7.999f, 7.999f, csv.HighPressure)
-                || !CastToFloatArray(values, 33, -7.999f, 7.999f, csv.LowPressure)
-                || !CastToFloatArray(values, 65, -799.9f, 799.9f, csv.HighPressureSaturationTemp)
-                || !CastToFloatArray(values, 97, -799.9f, 799.9f, csv.LiquidPipeTemp)
-                || !CastToFloatArray(values, 129, -799.9f, 799.9f, csv.DischargeTemp)
-                || !CastToFloatArray(values, 161, -799.9f, 799.9f, csv.SuctionTemp)
-                || !CastToFloatArray(values, 193, -99.9f, 99.9f, csv.OutdoorTemp)
-                || !CastToFloatArray(values, 225, -799.9f, 799.9f, csv.TargetEvaporatingTemp)
-                || !CastToFloatArray(values, 257, -799.9f, 799.9f, csv.TargetCondensingTemp)
-                || !CastToIntArray(values, 289, 0, 254, csv.CompressorOperatingFreq)
-                || !CastToIntArray(values, 321, new int[] { 0, 1 }, csv.PreArarmLackOfRefrigerant)
-                || !CastToIntArray(values, 353, new int[] { 0, 1 }, csv.PreArarmLiquidBack)
-                || !CastToIntArray(values, 385, new int[] { 0, 1 }, csv.PreArarmCloggingCondenser)
-                || !CastToIntArray(values, 417, new int[] { 0, 1 }, csv.PreArarmShortCycle)
-                || !CastToIntArray(values, 449, new int[] { 0, 1 }, csv.PreArarmHighAmbientTemp)
-                || !CastToIntArray(values, 481, new int[] { 0, 1 }, csv.PreArarmCompOperationTime)
-                || !CastToIntArray(values, 513, new int[] { 0, 1 }, csv.PreArarmSensorTrouble)
-                || !CastToIntArray(values, 545, 0, 5, csv.ErrorLevel)
+            if (!CastToFloatArray(values, 1, -7.999f, 7.999f, record.HighPressure)
+                || !CastToFloatArray(values, 33, -7.999f, 7.999f, record.LowPressure)
+                || !CastToFloatArray(values, 65, -799.9f, 799.9f, record.HighPressureSaturationTemp)
+                || !CastToFloatArray(values, 97, -799.9f, 799.9f, record.LiquidPipeTemp)
+                || !CastToFloatArray(values, 129, -799.9f, 799.9f, record.DischargeTemp)
+                || !CastToFloatArray(values, 161, -799.9f, 799.9f, record.SuctionTemp)
+                || !CastToFloatArray(values, 193, -99.9f, 99.9f, record.OutdoorTemp)
+                || !CastToFloatArray(values, 225, -799.9f, 799.9f, record.TargetEvaporatingTemp)
+                || !CastToFloatArray(values, 257, -799.9f, 799.9f, record.TargetCondensingTemp)
+                || !CastToIntArray(values, 289, 0, 254, record.CompressorOperatingFreq)
+                || !CastToIntArray(values, 321, new int[] { 0, 1 }, record.PreArarmLackOfRefrigerant)
+                || !CastToIntArray(values, 353, new int[] { 0, 1 }, record.PreArarmLiquidBack)
+                || !CastToIntArray(values, 385, new int[] { 0, 1 }, record.PreArarmCloggingCondenser)
+                || !CastToIntArray(values, 417, new int[] { 0, 1 }, record.PreArarmShortCycle)
+                || !CastToIntArray(values, 449, new int[] { 0, 1 }, record.PreArarmHighAmbientTemp)
+                || !CastToIntArray(values, 481, new int[] { 0, 1 }, record.PreArarmCompOperationTime)
+                || !CastToIntArray(values, 513, new int[] { 0, 1 }, record.PreArarmSensorTrouble)
+                || !CastToIntArray(values, 545, 0, 5, record.ErrorLevel)
                 //0:STOP,19:STOP(center),37:OPERATION STOP
-                || !CastToIntArray(values, 577, new int[] { 0, 17, 18, 19, 37, 136 }, csv.ControlMode)
+                || !CastToIntArray(values, 577, new int[] { 0, 17, 18, 19, 37, 136 }, record.ControlMode)
                 //0:OFF,1:15% down,3:100% down
-                || !CastToIntArray(values, 609, new int[] { 0, 1, 3 }, csv.Demand)
-                || !CastToIntArray(values, 641, 0, 4, csv.DemandLevel)
+                || !CastToIntArray(values, 609, new int[] { 0, 1, 3 }, record.Demand)
+                || !CastToIntArray(values, 641, 0, 4, record.DemandLevel)
                 //0:None,1:Forced stop,2:Compulsive,17:Power Conservation,18:Thermostat OFF,19:STOP(center)
-                || !CastToIntArray(values, 673, new int[] { 0, 1, 2, 17, 18, 19 }, csv.DemandControl)
+                || !CastToIntArray(values, 673, new int[] { 0, 1, 2, 17, 18, 19 }, record.DemandControl)
 				)
             {
 				return null;
@@ -267,17 +267,17 @@ namespace ReportTool.Utilities.Csv
 			// columns. On shorter rows these arrays stay all null.
 			if (values.Length >= 833)
             {
-				if (!CastToFloatArray(values, 705, -799.9f, 799.9f, csv.HICInTemp)
-					|| !CastToFloatArray(values, 737, -799.9f, 799.9f, csv.CondensorOutTemp)
-					|| !CastToFloatArray(values, 769, -799.9f, 799.9f, csv.AverageRefLevel)
-					|| !CastToFloatArray(values, 801, 0f, 254f, csv.LowCutOffValue)
+				if (!CastToFloatArray(values, 705, -799.9f, 799.9f, record.HICInTemp)
+					|| !CastToFloatArray(values, 737, -799.9f, 799.9f, record.CondensorOutTemp)
+					|| !CastToFloatArray(values, 769, -799.9f, 799.9f, record.AverageRefLevel)
+					|| !CastToFloatArray(values, 801, 0f, 254f, record.LowCutOffValue)
 					)
                 {
 					return null;
                 }
             }
 
-			return csv;
+			return record;
         }
     }
 }

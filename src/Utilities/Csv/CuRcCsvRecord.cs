@@ -39,7 +39,7 @@ namespace ReportTool.Utilities.Csv
             }
 
             // TimeStamp is built from the address as ticks, not from a real time.
-            var csv = new CuRcCsvRecord()
+            var record = new CuRcCsvRecord()
             {
 				TimeStamp = new DateTime(address),
 				Address = address,
@@ -81,11 +81,11 @@ namespace ReportTool.Utilities.Csv
 				// gaps.
 				if (!string.IsNullOrEmpty(date) || amount.HasValue)
                 {
-					csv.RefrigerantChargeList.Add(new RefrigerantChargeItem(i, date, amount));
+					record.RefrigerantChargeList.Add(new RefrigerantChargeItem(i, date, amount));
                 }
             }
 
-			return csv;
+			return record;
         }
 
         public class RefrigerantChargeItem

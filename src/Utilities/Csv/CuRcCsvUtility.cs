@@ -63,12 +63,7 @@ namespace ReportTool.Utilities.Csv
                 return null;
             }
 
-            var dirs = Directory.GetDirectories(dataPath, "????-??-??");
-
-            var ordered = dirs.OrderByDescending(
-                    e => e);
-
-            foreach (var dirPath in ordered)
+            foreach (var dirPath in Directory.GetDirectories(dataPath, "????-??-??").OrderByDescending(e => e))
             {
                 var files = Directory.GetFiles(dirPath, FILE_NAME);
                 for (int i = 0; i < files.Length; ++i)
@@ -104,14 +99,14 @@ namespace ReportTool.Utilities.Csv
                 sr.ReadLine();
                 while (!sr.EndOfStream)
                 {
-                    var l = sr.ReadLine();
-                    if (!string.IsNullOrEmpty(l))
+                    var dataLine = sr.ReadLine();
+                    if (!string.IsNullOrEmpty(dataLine))
                     {
                         // Rows that fail to parse are skipped, and the file still counts as read.
-                        var r = ConvertToRecord(l);
-                        if (r != null)
+                        var record = ConvertToRecord(dataLine);
+                        if (record != null)
                         {
-                            Records.Add(r);
+                            Records.Add(record);
                         }
                     }
                 }

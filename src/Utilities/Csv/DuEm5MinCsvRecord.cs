@@ -95,14 +95,14 @@ namespace ReportTool.Utilities.Csv
 
         private DuEm5MinCsvRecord()
         {
-            int num = 50;
-            InsideTemp = new float?[num];
-            InsideHumidity = new int?[num];
-            SetTemp = new float?[num];
-            SetHumidity = new int?[num];
-            ControlMode = new int?[num];
-            ControlSchedule = new int?[num];
-            ErrorLevel = new int?[num];
+            int slotCount = 50;
+            InsideTemp = new float?[slotCount];
+            InsideHumidity = new int?[slotCount];
+            SetTemp = new float?[slotCount];
+            SetHumidity = new int?[slotCount];
+            ControlMode = new int?[slotCount];
+            ControlSchedule = new int?[slotCount];
+            ErrorLevel = new int?[slotCount];
         }
 
         public static DuEm5MinCsvRecord ConvertToRecord(string line)
@@ -124,29 +124,29 @@ namespace ReportTool.Utilities.Csv
                 return null;
             }
 
-            var csv = new DuEm5MinCsvRecord()
+            var record = new DuEm5MinCsvRecord()
             {
                 TimeStamp = dt,
             };
 
             // The blocks start at columns 1, 51, 101 and so on, 50 columns each. If any value in a
             // block fails its check, the whole row is rejected.
-            if (!CastToFloatArray(values, 1, -99.9f, 99.9f, csv.InsideTemp)
-              || !CastToIntArray(values, 51, 0, 100, csv.InsideHumidity)
-              || !CastToFloatArray(values, 101, -99.9f, 99.9f, csv.SetTemp)
-              || !CastToIntArray(values, 151, 0, 100, csv.SetHumidity)
+            if (!CastToFloatArray(values, 1, -99.9f, 99.9f, record.InsideTemp)
+              || !CastToIntArray(values, 51, 0, 100, record.InsideHumidity)
+              || !CastToFloatArray(values, 101, -99.9f, 99.9f, record.SetTemp)
+              || !CastToIntArray(values, 151, 0, 100, record.SetHumidity)
               //0:STOP,2:BLOWING,3:DRY,4:HUMIDIFIER
-              || !CastToIntArray(values, 201, 0, 4, csv.ControlMode)
+              || !CastToIntArray(values, 201, 0, 4, record.ControlMode)
               //0:START/STOP,1:Start Request
-              || !CastToIntArray(values, 251, new int[] { 0, 1 }, csv.ControlSchedule)
+              || !CastToIntArray(values, 251, new int[] { 0, 1 }, record.ControlSchedule)
               //0:OFF,1~4
-              || !CastToIntArray(values, 301, 0, 4, csv.ErrorLevel)
+              || !CastToIntArray(values, 301, 0, 4, record.ErrorLevel)
                 )
             {
                 return null;
             }
 
-            return csv;
+            return record;
         }
     }
 }

@@ -87,18 +87,18 @@ namespace ReportTool.Utilities.Csv
 
 		private HiQEm5MinCsvRecord()
         {
-            int num = 50;
-            InsideTemp = new float?[num];
-            SetTemp = new float?[num];
-            OutdoorTemp = new float?[num];
-            ControlMode = new int?[num];
-            ControlSchedule = new int?[num];
-            DefrostSchedule = new int?[num];
-            ErrorLevel = new int?[num];
-            OptionSensor = new float?[num];
-            Demand = new int?[num];
-            DemandLevel = new int?[num];
-            DemandControl = new int?[num];
+            int slotCount = 50;
+            InsideTemp = new float?[slotCount];
+            SetTemp = new float?[slotCount];
+            OutdoorTemp = new float?[slotCount];
+            ControlMode = new int?[slotCount];
+            ControlSchedule = new int?[slotCount];
+            DefrostSchedule = new int?[slotCount];
+            ErrorLevel = new int?[slotCount];
+            OptionSensor = new float?[slotCount];
+            Demand = new int?[slotCount];
+            DemandLevel = new int?[slotCount];
+            DemandControl = new int?[slotCount];
         }
 
         public static HiQEm5MinCsvRecord ConvertToRecord(string line)
@@ -120,7 +120,7 @@ namespace ReportTool.Utilities.Csv
                 return null;
             }
 
-            var csv = new HiQEm5MinCsvRecord()
+            var record = new HiQEm5MinCsvRecord()
             {
                 TimeStamp = dt,
             };
@@ -141,23 +141,23 @@ namespace ReportTool.Utilities.Csv
 
             // If a field is outside its range or its allowed set, the whole row is dropped.
             // Temperatures must lie in ±99.9.
-            if (!CastToFloatArray(values, 1, rangeTemp[0], rangeTemp[1], csv.InsideTemp)
-                    || !CastToFloatArray(values, 51, rangeTemp[0], rangeTemp[1], csv.SetTemp)
-                    || !CastToFloatArray(values, 101, rangeTemp[0], rangeTemp[1], csv.OutdoorTemp)
-                    || !CastToIntArray(values, 151, rangeControlMode, csv.ControlMode)
-                    || !CastToIntArray(values, 201, rangeControlSchedule, csv.ControlSchedule)
-                    || !CastToIntArray(values, 251, rangeDefrostSchedule, csv.DefrostSchedule)
-                    || !CastToIntArray(values, 301, 0, 5, csv.ErrorLevel)
-                    || !CastToFloatArray(values, 351, rangeTemp[0], rangeTemp[1], csv.OptionSensor)
-                    || !CastToIntArray(values, 401, rangeDemand, csv.Demand)
-                    || !CastToIntArray(values, 451, 0, 4, csv.DemandLevel)
-                    || !CastToIntArray(values, 501, rangeDemandControl, csv.DemandControl)
+            if (!CastToFloatArray(values, 1, rangeTemp[0], rangeTemp[1], record.InsideTemp)
+                    || !CastToFloatArray(values, 51, rangeTemp[0], rangeTemp[1], record.SetTemp)
+                    || !CastToFloatArray(values, 101, rangeTemp[0], rangeTemp[1], record.OutdoorTemp)
+                    || !CastToIntArray(values, 151, rangeControlMode, record.ControlMode)
+                    || !CastToIntArray(values, 201, rangeControlSchedule, record.ControlSchedule)
+                    || !CastToIntArray(values, 251, rangeDefrostSchedule, record.DefrostSchedule)
+                    || !CastToIntArray(values, 301, 0, 5, record.ErrorLevel)
+                    || !CastToFloatArray(values, 351, rangeTemp[0], rangeTemp[1], record.OptionSensor)
+                    || !CastToIntArray(values, 401, rangeDemand, record.Demand)
+                    || !CastToIntArray(values, 451, 0, 4, record.DemandLevel)
+                    || !CastToIntArray(values, 501, rangeDemandControl, record.DemandControl)
                         )
             {
                 return null;
             }
 
-            return csv;
+            return record;
         }
     }
 }

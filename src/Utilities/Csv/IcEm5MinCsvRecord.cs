@@ -37,10 +37,10 @@ namespace ReportTool.Utilities.Csv
 
         private IcEm5MinCsvRecord()
         {
-            int num = 50;
-            CoolSetTemp = new float?[num];
-            HeatSetTemp = new float?[num];
-            RoomTemp = new float?[num];
+            int slotCount = 50;
+            CoolSetTemp = new float?[slotCount];
+            HeatSetTemp = new float?[slotCount];
+            RoomTemp = new float?[slotCount];
         }
 
         public static IcEm5MinCsvRecord ConvertToRecord(string line)
@@ -65,20 +65,20 @@ namespace ReportTool.Utilities.Csv
                 return null;
             }
 
-            var csv = new IcEm5MinCsvRecord()
+            var record = new IcEm5MinCsvRecord()
             {
                 TimeStamp = dt,
             };
 
-            if (!CastToFloatArray(values, 201, -1000.0f, 1000.0f, csv.CoolSetTemp)
-                || !CastToFloatArray(values, 251, -1000.0f, 1000.0f, csv.HeatSetTemp)
-                || !CastToFloatArray(values, 301, -1000.0f, 1000.0f, csv.RoomTemp)
+            if (!CastToFloatArray(values, 201, -1000.0f, 1000.0f, record.CoolSetTemp)
+                || !CastToFloatArray(values, 251, -1000.0f, 1000.0f, record.HeatSetTemp)
+                || !CastToFloatArray(values, 301, -1000.0f, 1000.0f, record.RoomTemp)
                     )
             {
                 return null;
             }
 
-            return csv;
+            return record;
         }
     }
 }

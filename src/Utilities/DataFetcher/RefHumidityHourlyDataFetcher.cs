@@ -12,6 +12,6 @@ namespace ReportTool.Utilities.DataFetcher {
         /// Column n is the record exactly n×5 minutes after the export time, so 24 columns span two
         /// hours.
         /// </summary>
-        protected override Func<AbstractCsvRecord, int, bool> TempWherePredicate => (e, counter) => e.TimeStamp == Export.ExportDateTime.AddMinutes(counter * 5);
+        protected override Func<AbstractCsvRecord, int, bool> TempWherePredicate => (e, column) => e.TimeStamp == Export.ExportDateTime.AddMinutes(column * 5);
     }
 }

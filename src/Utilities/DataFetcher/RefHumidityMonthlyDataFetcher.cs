@@ -13,6 +13,6 @@ namespace ReportTool.Utilities.DataFetcher {
         /// Column n is calendar day n after the export date, where column 0 is the export date
         /// itself.
         /// </summary>
-        protected override Func<AbstractCsvRecord, int, bool> TempWherePredicate => (e, counter) => e.TimeStamp.Date == Export.ExportDateTime.Date.AddDays(counter);
+        protected override Func<AbstractCsvRecord, int, bool> TempWherePredicate => (e, column) => e.TimeStamp.Date == Export.ExportDateTime.Date.AddDays(column);
     }
 }

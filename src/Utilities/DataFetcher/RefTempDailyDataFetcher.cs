@@ -12,6 +12,6 @@ namespace ReportTool.Utilities.DataFetcher {
         /// Column n holds the records from hour n of the export day, so 24 columns cover the whole
         /// day.
         /// </summary>
-        protected override Func<AbstractCsvRecord, int, bool> TempWherePredicate => (e, counter) => e.TimeStamp.Date == Export.ExportDateTime.Date && e.TimeStamp.Hour == counter;
+        protected override Func<AbstractCsvRecord, int, bool> TempWherePredicate => (e, column) => e.TimeStamp.Date == Export.ExportDateTime.Date && e.TimeStamp.Hour == column;
     }
 }

@@ -11,6 +11,6 @@ namespace ReportTool.Utilities.DataFetcher {
         /// <summary>
         /// 列nは出力日時のn×5分後のレコード（24列で2時間）
         /// </summary>
-        protected override Func<AbstractCsvRecord, int, bool> TempWherePredicate => (e, counter) => e.TimeStamp == Export.ExportDateTime.AddMinutes(counter * 5);
+        protected override Func<AbstractCsvRecord, int, bool> TempWherePredicate => (e, column) => e.TimeStamp == Export.ExportDateTime.AddMinutes(column * 5);
     }
 }

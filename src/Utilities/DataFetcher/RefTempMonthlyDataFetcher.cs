@@ -11,6 +11,6 @@ namespace ReportTool.Utilities.DataFetcher {
         /// <summary>
         /// 列nは出力日のn日後（列0は出力日）
         /// </summary>
-        protected override Func<AbstractCsvRecord, int, bool> TempWherePredicate => (e, counter) => e.TimeStamp.Date == Export.ExportDateTime.Date.AddDays(counter);
+        protected override Func<AbstractCsvRecord, int, bool> TempWherePredicate => (e, column) => e.TimeStamp.Date == Export.ExportDateTime.Date.AddDays(column);
     }
 }
