@@ -136,7 +136,7 @@ namespace ReportTool.Settings {
         }
 
         /// <summary>
-        /// 起動設定を読込む
+        /// コントローラ設定を読込む
         /// </summary>
         /// <remarks>
         /// <para>Ver.1</para>
@@ -144,7 +144,7 @@ namespace ReportTool.Settings {
         /// <ControllerSetting No="0" SerialNoH="" SerialNoL="" FacilityName="" IpAddress="" UserName="" Password="" />
         /// ]]>
         /// </remarks>
-        /// <param name="xRoot">起動設定のルートのXmlNode</param>
+        /// <param name="xRoot">コントローラ設定のXmlNode</param>
         public void Load_Ver1(XmlNode xRoot) {
             // Attributes with unknown names, including No, are ignored, so No keeps the value
             // given to the constructor. Attributes not present keep their cleared values.
@@ -190,9 +190,9 @@ namespace ReportTool.Settings {
         }
 
         /// <summary>
-        /// 起動設定を保存する
+        /// コントローラ設定を保存する
         /// </summary>
-        /// <param name="xRoot">装置種別情報のルートのXmlNode</param>
+        /// <param name="xRoot">追加先の ControllerSettings のXmlNode</param>
         public void Save(XmlNode xRoot) {
             var xDoc = xRoot.OwnerDocument;
             xRoot.AppendChild(xDoc.CreateComment("コントローラ設定"));

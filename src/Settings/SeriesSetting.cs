@@ -240,24 +240,24 @@ namespace ReportTool.Settings {
 
                 switch (xItem.Name) {
                 case "ControllerSettings":
-                    foreach (XmlNode xiController in xItem.ChildNodes) {
-                        if (xiController.NodeType != XmlNodeType.Element) { continue; }
+                    foreach (XmlNode xController in xItem.ChildNodes) {
+                        if (xController.NodeType != XmlNodeType.Element) { continue; }
                         // Child elements of ControllerSettings with any other name are skipped.
-                        if (xiController.Name != nameof(ControllerSetting)) { continue; }
+                        if (xController.Name != nameof(ControllerSetting)) { continue; }
 
-                        Int32 cNo = 0;
-                        foreach (XmlAttribute x in xiController.Attributes) {
+                        Int32 controllerNo = 0;
+                        foreach (XmlAttribute x in xController.Attributes) {
                             if (x.Name != nameof(ControllerSetting.No)) { continue; }
                             if (!Int32.TryParse(x.Value, out Int32 no)) throw new SettingFileFormatExeption();
-                            cNo = no;
+                            controllerNo = no;
                         }
-                        // cNo stays 0 when the element has no No attribute, so such an element
+                        // controllerNo stays 0 when the element has no No attribute, so such an element
                         // loads into controller 0. The range check is done before the index is
                         // used.
-                        if (!NumericUtility.CheckRange(cNo, MIN_NO, MAX_NO)) throw new SettingFileFormatExeption();
+                        if (!NumericUtility.CheckRange(controllerNo, MIN_NO, MAX_NO)) throw new SettingFileFormatExeption();
                         // The slot is chosen by the No attribute, not by the element's position.
                         // The existing ControllerSetting is loaded in place rather than replaced.
-                        Controllers[cNo].Load_Ver1(xiController);
+                        Controllers[controllerNo].Load_Ver1(xController);
                     }
                     break;
                 case "ExportSettings":
@@ -270,14 +270,14 @@ namespace ReportTool.Settings {
                         if (!Enum.TryParse<ReportFormEnum>(x.Value, out ReportFormEnum v)) { continue; }
                         reportForm = v;
                     }
-                    foreach (XmlNode xSeries in xItem.ChildNodes) {
-                        if (xSeries.NodeType != XmlNodeType.Element) { continue; }
-                        if (xSeries.Name != nameof(ExportSetting)) { continue; }
+                    foreach (XmlNode xExport in xItem.ChildNodes) {
+                        if (xExport.NodeType != XmlNodeType.Element) { continue; }
+                        if (xExport.Name != nameof(ExportSetting)) { continue; }
 
                         ModelTypeEnum modelType = ModelTypeEnum.None;
                         SheetTypeEnum sheetType = SheetTypeEnum.None;
                         ReportTypeEnum reportType = ReportTypeEnum.None;
-                        foreach (XmlAttribute x in xSeries.Attributes) {
+                        foreach (XmlAttribute x in xExport.Attributes) {
                             switch (x.Name) {
                             case nameof(ExportSetting.ModelType):
                                 if (!Enum.TryParse<ModelTypeEnum>(x.Value, out ModelTypeEnum v)) { break; }
@@ -312,23 +312,23 @@ namespace ReportTool.Settings {
                             break;
                         }
                         if (match == null) { continue; }
-                        match.Load_Ver1(xSeries);
+                        match.Load_Ver1(xExport);
                     }
                     break;
                 case "ReportSettings":
-                    ReportFormEnum reportForm2 = ReportFormEnum.None;
+                    ReportFormEnum reportSettingsForm = ReportFormEnum.None;
                     foreach (XmlAttribute x in xItem.Attributes) {
                         if (x.Name != nameof(ReportSetting.ReportForm)) { continue; }
                         if (!Enum.TryParse<ReportFormEnum>(x.Value, out ReportFormEnum v)) { continue; }
-                        reportForm2 = v;
+                        reportSettingsForm = v;
                     }
-                    foreach (XmlNode xSeries in xItem.ChildNodes) {
-                        if (xSeries.NodeType != XmlNodeType.Element) { continue; }
+                    foreach (XmlNode xChild in xItem.ChildNodes) {
+                        if (xChild.NodeType != XmlNodeType.Element) { continue; }
 
-                        switch (xSeries.Name) {
+                        switch (xChild.Name) {
                         case nameof(ReportSetting):
                             ModelTypeEnum modelType = ModelTypeEnum.None;
-                            foreach (XmlAttribute x in xSeries.Attributes) {
+                            foreach (XmlAttribute x in xChild.Attributes) {
                                 if (x.Name != nameof(ReportSetting.ModelType)) { continue; }
                                 if (!Enum.TryParse<ModelTypeEnum>(x.Value, out ModelTypeEnum v)) { continue; }
                                 modelType = v;
@@ -336,23 +336,23 @@ namespace ReportTool.Settings {
                             // Each ReportSetting is matched on the form taken from the enclosing
                             // ReportSettings element plus its own ModelType. The `continue` inside
                             // this switch moves on to the next child element.
-                            ReportSetting match = Reports.FirstOrDefault(r => r.ReportForm == reportForm2 && r.ModelType == modelType);
+                            ReportSetting match = Reports.FirstOrDefault(r => r.ReportForm == reportSettingsForm && r.ModelType == modelType);
                             if (match == null) { continue; }
-                            match.Load_Ver1(xSeries);
+                            match.Load_Ver1(xChild);
                             break;
                         case "UnitSettings":
-                            ModelTypeEnum modelType2 = ModelTypeEnum.None;
-                            foreach (XmlAttribute x in xSeries.Attributes) {
+                            ModelTypeEnum unitModelType = ModelTypeEnum.None;
+                            foreach (XmlAttribute x in xChild.Attributes) {
                                 if (x.Name != nameof(UnitSetting.ModelType)) { continue; }
                                 if (!Enum.TryParse<ModelTypeEnum>(x.Value, out ModelTypeEnum v)) { continue; }
-                                modelType2 = v;
+                                unitModelType = v;
                             }
                             // Units are replaced for each (ReportForm, ModelType) group rather
                             // than merged. Any existing units in the group are removed first, so
                             // an empty UnitSettings element leaves that group with no units. A
                             // group that is absent from the file keeps its current units.
-                            Units.RemoveAll(u => u.ReportForm == reportForm2 && u.ModelType == modelType2);
-                            foreach (XmlNode xUnit in xSeries.ChildNodes) {
+                            Units.RemoveAll(u => u.ReportForm == reportSettingsForm && u.ModelType == unitModelType);
+                            foreach (XmlNode xUnit in xChild.ChildNodes) {
                                 if (xUnit.NodeType != XmlNodeType.Element) { continue; }
                                 if (xUnit.Name != nameof(UnitSetting)) { continue; }
 
@@ -360,33 +360,33 @@ namespace ReportTool.Settings {
                                 // from the unit element itself. They are set before Load_Ver1 so
                                 // the unit lands in the group that was just cleared.
                                 UnitSetting unit = new UnitSetting() {
-                                    ReportForm = reportForm2,
-                                    ModelType = modelType2,
+                                    ReportForm = reportSettingsForm,
+                                    ModelType = unitModelType,
                                 };
                                 unit.Load_Ver1(xUnit);
                                 Units.Add(unit);
                             }
                             break;
                         case nameof(DisplaySetting):
-                            ModelTypeEnum modelType3 = ModelTypeEnum.None;
-                            SheetTypeEnum sheetType3 = SheetTypeEnum.None;
-                            foreach (XmlAttribute x in xSeries.Attributes) {
+                            ModelTypeEnum displayModelType = ModelTypeEnum.None;
+                            SheetTypeEnum displaySheetType = SheetTypeEnum.None;
+                            foreach (XmlAttribute x in xChild.Attributes) {
                                 switch (x.Name) {
                                 case nameof(DisplaySetting.ModelType):
                                     if (!Enum.TryParse<ModelTypeEnum>(x.Value, out ModelTypeEnum v)) { break; }
-                                    modelType3 = v;
+                                    displayModelType = v;
                                     break;
                                 case nameof(DisplaySetting.SheetType):
                                     if (!Enum.TryParse<SheetTypeEnum>(x.Value, out SheetTypeEnum s)) { break; }
-                                    sheetType3 = s;
+                                    displaySheetType = s;
                                     break;
                                 }
                             }
                             // Displays follow the same rule as exports: only the entries created
                             // by Clear can be updated.
-                            DisplaySetting match2 = Displays.FirstOrDefault(e => e.ReportForm == reportForm2 && e.ModelType == modelType3 && e.SheetType == sheetType3);
-                            if (match2 == null) { continue; }
-                            match2.Load_Ver1(xSeries);
+                            DisplaySetting displayMatch = Displays.FirstOrDefault(e => e.ReportForm == reportSettingsForm && e.ModelType == displayModelType && e.SheetType == displaySheetType);
+                            if (displayMatch == null) { continue; }
+                            displayMatch.Load_Ver1(xChild);
                             break;
                         }
                     }
@@ -548,13 +548,13 @@ namespace ReportTool.Settings {
             xR.AppendChild(xDoc.CreateComment("冷凍機 データシート設定"));
             // DisplaySettings are written directly under ReportSettings, where Load_Ver1 looks for
             // elements named DisplaySetting.
-            foreach (DisplaySetting unit in Displays.Where(e => e.ReportForm == ReportFormEnum.EquipData && e.ModelType == ModelTypeEnum.CU && e.SheetType == SheetTypeEnum.Data)) {
-                unit.Save(xR);
+            foreach (DisplaySetting display in Displays.Where(e => e.ReportForm == ReportFormEnum.EquipData && e.ModelType == ModelTypeEnum.CU && e.SheetType == SheetTypeEnum.Data)) {
+                display.Save(xR);
             }
 
             xR.AppendChild(xDoc.CreateComment("冷凍機 点検シート設定"));
-            foreach (DisplaySetting unit in Displays.Where(e => e.ReportForm == ReportFormEnum.EquipData && e.ModelType == ModelTypeEnum.CU && e.SheetType == SheetTypeEnum.Inspection)) {
-                unit.Save(xR);
+            foreach (DisplaySetting display in Displays.Where(e => e.ReportForm == ReportFormEnum.EquipData && e.ModelType == ModelTypeEnum.CU && e.SheetType == SheetTypeEnum.Inspection)) {
+                display.Save(xR);
             }
             // ------------------------------------------------------------------
             Import.Save(xS);

@@ -49,11 +49,11 @@ namespace ControllerStandIn
                 if (path == "/servlet/Login")
                 {
                     body = Login(request.Headers["Authorization"]) ?? body;
-                    response.StatusCode = body.Length > 0 ? 200 : 401;
+                    response.StatusCode = body.Length > 0 ? (int)HttpStatusCode.OK : (int)HttpStatusCode.Unauthorized;
                 }
                 else if (!_Tokens.Any(token => request.Headers["Authorization"] == "Bearer " + token))
                 {
-                    response.StatusCode = 401;
+                    response.StatusCode = (int)HttpStatusCode.Unauthorized;
                 }
                 else
                 {
@@ -77,14 +77,14 @@ namespace ControllerStandIn
                             _Files.Remove(HttpUtility.ParseQueryString(text)["file_id"]);
                             break;
                         default:
-                            response.StatusCode = 404;
+                            response.StatusCode = (int)HttpStatusCode.NotFound;
                             break;
                     }
                 }
             }
             catch (Exception ex) when (ex is KeyNotFoundException || ex is ArgumentNullException || ex is FormatException || ex is XmlException)
             {
-                response.StatusCode = 400;
+                response.StatusCode = (int)HttpStatusCode.BadRequest;
             }
             response.ContentLength64 = body.Length;
             response.OutputStream.Write(body, 0, body.Length);
