@@ -312,7 +312,7 @@ namespace ReportTool.Dialogs
                 this.errorProvider1.SetError(this.AeLabel, MessageEnum.E_SelectRequire.GetMessage());
                 result = false;
             }
-            // With no selection, SelectedAe is presumably null, and the lifted comparison with
+            // With no selection, SelectedAe is null, and the lifted comparison with
             // null is false. The address is then checked against 151 to 182, the same range the
             // label starts with.
             if (this.AeComboBox.SelectedAe >= AeEnum.NOT_M_NET1)

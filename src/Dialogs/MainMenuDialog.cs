@@ -592,16 +592,16 @@ namespace ReportTool.Dialogs
             
             // The name is series name, report title and date, joined by "_". The date uses
             // yyyyMMddHH for hourly, yyyyMMdd for daily, and yyyyMM for monthly and daily bunch.
-            string[] sb = {series.Name, "庫内温度帳票", string.Empty};
+            string[] nameParts = {series.Name, "庫内温度帳票", string.Empty};
             switch (dlg.ReportType)
             {
-                case ReportTypeEnum.Hourly: sb[2] = export.ExportDateTime.ToString("yyyyMMddHH"); break;
-                case ReportTypeEnum.Daily: sb[2] = export.ExportDateTime.ToString("yyyyMMdd"); break;
-                case ReportTypeEnum.Monthly: sb[2] = export.ExportDateTime.ToString("yyyyMM"); break;
-                case ReportTypeEnum.DailyBunch: sb[2] = export.ExportDateTime.ToString("yyyyMM"); break;
+                case ReportTypeEnum.Hourly: nameParts[2] = export.ExportDateTime.ToString("yyyyMMddHH"); break;
+                case ReportTypeEnum.Daily: nameParts[2] = export.ExportDateTime.ToString("yyyyMMdd"); break;
+                case ReportTypeEnum.Monthly: nameParts[2] = export.ExportDateTime.ToString("yyyyMM"); break;
+                case ReportTypeEnum.DailyBunch: nameParts[2] = export.ExportDateTime.ToString("yyyyMM"); break;
             }
 
-            return string.Join("_", sb);
+            return string.Join("_", nameParts);
         }
 
         /// <summary>
@@ -621,24 +621,24 @@ namespace ReportTool.Dialogs
 
             // Only CU fills the category, sheet and date parts. Other model types leave them
             // empty, and string.Join still places their separators.
-            string[] sb = { series.Name, "機器データ帳票", string.Empty,  string.Empty,  string.Empty };
+            string[] nameParts = { series.Name, "機器データ帳票", string.Empty,  string.Empty,  string.Empty };
             if (dlg.ModelType == ModelTypeEnum.CU)
             {
-                sb[2] = "冷凍機";
+                nameParts[2] = "冷凍機";
                 switch (dlg.SheetType)
                 {
-                    case SheetTypeEnum.Data: sb[3] = "データシート"; break;
-                    case SheetTypeEnum.Inspection: sb[3] = "点検シート"; break;
+                    case SheetTypeEnum.Data: nameParts[3] = "データシート"; break;
+                    case SheetTypeEnum.Inspection: nameParts[3] = "点検シート"; break;
                 }
                 switch (dlg.ReportType)
                 {
-                    case ReportTypeEnum.Daily: sb[4] = export.ExportDateTime.ToString("yyyyMMdd"); break;
-                    case ReportTypeEnum.Monthly: sb[4] = export.ExportDateTime.ToString("yyyyMM"); break;
-                    case ReportTypeEnum.Yearly: sb[4] = export.ExportDateTime.ToString("yyyy"); break;
+                    case ReportTypeEnum.Daily: nameParts[4] = export.ExportDateTime.ToString("yyyyMMdd"); break;
+                    case ReportTypeEnum.Monthly: nameParts[4] = export.ExportDateTime.ToString("yyyyMM"); break;
+                    case ReportTypeEnum.Yearly: nameParts[4] = export.ExportDateTime.ToString("yyyy"); break;
                 }
             }
 
-            return string.Join("_", sb);
+            return string.Join("_", nameParts);
         }
 
         #endregion

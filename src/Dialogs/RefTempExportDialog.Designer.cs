@@ -37,16 +37,16 @@ namespace ReportTool.Dialogs
             this.errorProvider1 = new System.Windows.Forms.ErrorProvider(this.components);
             this.ReportTypeTabControl = new System.Windows.Forms.TabControl();
             this.HourlyTabPage = new System.Windows.Forms.TabPage();
-            this.CUDataDailyPanel = new System.Windows.Forms.Panel();
+            this.HourlyPanel = new System.Windows.Forms.Panel();
             this.HourlyExportSettingControl = new ReportTool.Controls.Templates.ExportSettingControl();
             this.DailyTabPage = new System.Windows.Forms.TabPage();
-            this.CUDataMonthlyPanel = new System.Windows.Forms.Panel();
+            this.DailyPanel = new System.Windows.Forms.Panel();
             this.DailyExportSettingControl = new ReportTool.Controls.Templates.ExportSettingControl();
             this.MonthlyTabPage = new System.Windows.Forms.TabPage();
-            this.CUDataYearlyPanel = new System.Windows.Forms.Panel();
+            this.MonthlyPanel = new System.Windows.Forms.Panel();
             this.MonthlyExportSettingControl = new ReportTool.Controls.Templates.ExportSettingControl();
             this.DailyBunchTabPage = new System.Windows.Forms.TabPage();
-            this.CUDataDailyBunchPanel = new System.Windows.Forms.Panel();
+            this.DailyBunchPanel = new System.Windows.Forms.Panel();
             this.DailyBunchExportSettingControl = new ReportTool.Controls.Templates.ExportSettingControl();
             this.ReportTypeTabErrorProvider = new ReportTool.CustomControls.TabErrorProvider();
             this.ContentsPanel.SuspendLayout();
@@ -54,13 +54,13 @@ namespace ReportTool.Dialogs
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider1)).BeginInit();
             this.ReportTypeTabControl.SuspendLayout();
             this.HourlyTabPage.SuspendLayout();
-            this.CUDataDailyPanel.SuspendLayout();
+            this.HourlyPanel.SuspendLayout();
             this.DailyTabPage.SuspendLayout();
-            this.CUDataMonthlyPanel.SuspendLayout();
+            this.DailyPanel.SuspendLayout();
             this.MonthlyTabPage.SuspendLayout();
-            this.CUDataYearlyPanel.SuspendLayout();
+            this.MonthlyPanel.SuspendLayout();
             this.DailyBunchTabPage.SuspendLayout();
-            this.CUDataDailyBunchPanel.SuspendLayout();
+            this.DailyBunchPanel.SuspendLayout();
             this.SuspendLayout();
             // 
             // ContentsPanel
@@ -141,7 +141,7 @@ namespace ReportTool.Dialogs
             // HourlyTabPage
             // 
             this.HourlyTabPage.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.HourlyTabPage.Controls.Add(this.CUDataDailyPanel);
+            this.HourlyTabPage.Controls.Add(this.HourlyPanel);
             this.HourlyTabPage.Font = new System.Drawing.Font("MS UI Gothic", 9F);
             this.HourlyTabPage.Location = new System.Drawing.Point(4, 29);
             this.HourlyTabPage.Name = "HourlyTabPage";
@@ -150,14 +150,14 @@ namespace ReportTool.Dialogs
             this.HourlyTabPage.Text = "時間別";
             this.HourlyTabPage.UseVisualStyleBackColor = true;
             // 
-            // CUDataDailyPanel
+            // HourlyPanel
             // 
-            this.CUDataDailyPanel.Controls.Add(this.HourlyExportSettingControl);
-            this.CUDataDailyPanel.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.CUDataDailyPanel.Location = new System.Drawing.Point(0, 0);
-            this.CUDataDailyPanel.Name = "CUDataDailyPanel";
-            this.CUDataDailyPanel.Size = new System.Drawing.Size(540, 55);
-            this.CUDataDailyPanel.TabIndex = 4;
+            this.HourlyPanel.Controls.Add(this.HourlyExportSettingControl);
+            this.HourlyPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.HourlyPanel.Location = new System.Drawing.Point(0, 0);
+            this.HourlyPanel.Name = "HourlyPanel";
+            this.HourlyPanel.Size = new System.Drawing.Size(540, 55);
+            this.HourlyPanel.TabIndex = 4;
             // 
             // HourlyExportSettingControl
             // 
@@ -176,7 +176,7 @@ namespace ReportTool.Dialogs
             // DailyTabPage
             // 
             this.DailyTabPage.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.DailyTabPage.Controls.Add(this.CUDataMonthlyPanel);
+            this.DailyTabPage.Controls.Add(this.DailyPanel);
             this.DailyTabPage.Font = new System.Drawing.Font("MS UI Gothic", 9F);
             this.DailyTabPage.Location = new System.Drawing.Point(4, 29);
             this.DailyTabPage.Name = "DailyTabPage";
@@ -185,14 +185,14 @@ namespace ReportTool.Dialogs
             this.DailyTabPage.Text = "日別";
             this.DailyTabPage.UseVisualStyleBackColor = true;
             // 
-            // CUDataMonthlyPanel
+            // DailyPanel
             // 
-            this.CUDataMonthlyPanel.Controls.Add(this.DailyExportSettingControl);
-            this.CUDataMonthlyPanel.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.CUDataMonthlyPanel.Location = new System.Drawing.Point(0, 0);
-            this.CUDataMonthlyPanel.Name = "CUDataMonthlyPanel";
-            this.CUDataMonthlyPanel.Size = new System.Drawing.Size(590, 55);
-            this.CUDataMonthlyPanel.TabIndex = 4;
+            this.DailyPanel.Controls.Add(this.DailyExportSettingControl);
+            this.DailyPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.DailyPanel.Location = new System.Drawing.Point(0, 0);
+            this.DailyPanel.Name = "DailyPanel";
+            this.DailyPanel.Size = new System.Drawing.Size(590, 55);
+            this.DailyPanel.TabIndex = 4;
             // 
             // DailyExportSettingControl
             // 
@@ -211,7 +211,7 @@ namespace ReportTool.Dialogs
             // MonthlyTabPage
             // 
             this.MonthlyTabPage.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.MonthlyTabPage.Controls.Add(this.CUDataYearlyPanel);
+            this.MonthlyTabPage.Controls.Add(this.MonthlyPanel);
             this.MonthlyTabPage.Font = new System.Drawing.Font("MS UI Gothic", 9F);
             this.MonthlyTabPage.Location = new System.Drawing.Point(4, 29);
             this.MonthlyTabPage.Name = "MonthlyTabPage";
@@ -220,14 +220,14 @@ namespace ReportTool.Dialogs
             this.MonthlyTabPage.Text = "月別";
             this.MonthlyTabPage.UseVisualStyleBackColor = true;
             // 
-            // CUDataYearlyPanel
+            // MonthlyPanel
             // 
-            this.CUDataYearlyPanel.Controls.Add(this.MonthlyExportSettingControl);
-            this.CUDataYearlyPanel.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.CUDataYearlyPanel.Location = new System.Drawing.Point(0, 0);
-            this.CUDataYearlyPanel.Name = "CUDataYearlyPanel";
-            this.CUDataYearlyPanel.Size = new System.Drawing.Size(590, 55);
-            this.CUDataYearlyPanel.TabIndex = 4;
+            this.MonthlyPanel.Controls.Add(this.MonthlyExportSettingControl);
+            this.MonthlyPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.MonthlyPanel.Location = new System.Drawing.Point(0, 0);
+            this.MonthlyPanel.Name = "MonthlyPanel";
+            this.MonthlyPanel.Size = new System.Drawing.Size(590, 55);
+            this.MonthlyPanel.TabIndex = 4;
             // 
             // MonthlyExportSettingControl
             // 
@@ -246,7 +246,7 @@ namespace ReportTool.Dialogs
             // DailyBunchTabPage
             // 
             this.DailyBunchTabPage.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.DailyBunchTabPage.Controls.Add(this.CUDataDailyBunchPanel);
+            this.DailyBunchTabPage.Controls.Add(this.DailyBunchPanel);
             this.DailyBunchTabPage.Font = new System.Drawing.Font("MS UI Gothic", 9F);
             this.DailyBunchTabPage.Location = new System.Drawing.Point(4, 29);
             this.DailyBunchTabPage.Name = "DailyBunchTabPage";
@@ -255,14 +255,14 @@ namespace ReportTool.Dialogs
             this.DailyBunchTabPage.Text = "日別一括";
             this.DailyBunchTabPage.UseVisualStyleBackColor = true;
             // 
-            // CUDataDailyBunchPanel
+            // DailyBunchPanel
             // 
-            this.CUDataDailyBunchPanel.Controls.Add(this.DailyBunchExportSettingControl);
-            this.CUDataDailyBunchPanel.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.CUDataDailyBunchPanel.Location = new System.Drawing.Point(0, 0);
-            this.CUDataDailyBunchPanel.Name = "CUDataDailyBunchPanel";
-            this.CUDataDailyBunchPanel.Size = new System.Drawing.Size(540, 55);
-            this.CUDataDailyBunchPanel.TabIndex = 4;
+            this.DailyBunchPanel.Controls.Add(this.DailyBunchExportSettingControl);
+            this.DailyBunchPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.DailyBunchPanel.Location = new System.Drawing.Point(0, 0);
+            this.DailyBunchPanel.Name = "DailyBunchPanel";
+            this.DailyBunchPanel.Size = new System.Drawing.Size(540, 55);
+            this.DailyBunchPanel.TabIndex = 4;
             // 
             // DailyBunchExportSettingControl
             // 
@@ -300,13 +300,13 @@ namespace ReportTool.Dialogs
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider1)).EndInit();
             this.ReportTypeTabControl.ResumeLayout(false);
             this.HourlyTabPage.ResumeLayout(false);
-            this.CUDataDailyPanel.ResumeLayout(false);
+            this.HourlyPanel.ResumeLayout(false);
             this.DailyTabPage.ResumeLayout(false);
-            this.CUDataMonthlyPanel.ResumeLayout(false);
+            this.DailyPanel.ResumeLayout(false);
             this.MonthlyTabPage.ResumeLayout(false);
-            this.CUDataYearlyPanel.ResumeLayout(false);
+            this.MonthlyPanel.ResumeLayout(false);
             this.DailyBunchTabPage.ResumeLayout(false);
-            this.CUDataDailyBunchPanel.ResumeLayout(false);
+            this.DailyBunchPanel.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }
@@ -319,16 +319,16 @@ namespace ReportTool.Dialogs
         private System.Windows.Forms.ErrorProvider errorProvider1;
         private System.Windows.Forms.TabControl ReportTypeTabControl;
         private System.Windows.Forms.TabPage HourlyTabPage;
-        private System.Windows.Forms.Panel CUDataDailyPanel;
+        private System.Windows.Forms.Panel HourlyPanel;
         private ReportTool.Controls.Templates.ExportSettingControl HourlyExportSettingControl;
         private System.Windows.Forms.TabPage DailyTabPage;
-        private System.Windows.Forms.Panel CUDataMonthlyPanel;
+        private System.Windows.Forms.Panel DailyPanel;
         private ReportTool.Controls.Templates.ExportSettingControl DailyExportSettingControl;
         private System.Windows.Forms.TabPage MonthlyTabPage;
-        private System.Windows.Forms.Panel CUDataYearlyPanel;
+        private System.Windows.Forms.Panel MonthlyPanel;
         private ReportTool.Controls.Templates.ExportSettingControl MonthlyExportSettingControl;
         private System.Windows.Forms.TabPage DailyBunchTabPage;
-        private System.Windows.Forms.Panel CUDataDailyBunchPanel;
+        private System.Windows.Forms.Panel DailyBunchPanel;
         private ReportTool.Controls.Templates.ExportSettingControl DailyBunchExportSettingControl;
         private ReportTool.CustomControls.TabErrorProvider ReportTypeTabErrorProvider;
     }

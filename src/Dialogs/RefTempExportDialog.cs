@@ -88,8 +88,6 @@ namespace ReportTool.Dialogs
         /// </summary>
         protected override bool AcceptValidation()
         {
-            bool valid = true;
-
             //エラーコントロールを全てクリアする。
             this.errorProvider1.Clear();
             // Both providers are cleared so marks from an earlier attempt do not remain after the
@@ -122,8 +120,7 @@ namespace ReportTool.Dialogs
                 ReportTypeTabErrorProvider.SetError(this.ReportTypeTabControl.SelectedIndex,
                     MessageEnum.E_InputHasWrong.GetMessage());
             }
-            valid &= result;
-            return valid;
+            return result;
         }
 
         protected override void SetResult()

@@ -50,20 +50,20 @@ namespace ReportTool.Dialogs
 		#region --- イベント：SeriesSettingDialog ---
 		private void SeriesSettingDialog_Load(object sender, System.EventArgs e)
 		{
-			SeriesSetting s = this._Series;
+			SeriesSetting series = this._Series;
 
 			// シリーズ
-			this.SeriesName = s.Name;
+			this.SeriesName = series.Name;
 
 			// システム
-			this.AeSettingTab1Control.SetSetting(s.Controllers[0]);
-			this.AeSettingTab2Control.SetSetting(s.Controllers[1]);
-			this.AeSettingTab3Control.SetSetting(s.Controllers[2]);
-			this.AeSettingTab4Control.SetSetting(s.Controllers[3]);
-			this.AeSettingTab5Control.SetSetting(s.Controllers[4]);
-			this.AeSettingTab6Control.SetSetting(s.Controllers[5]);
-			this.AeSettingTab7Control.SetSetting(s.Controllers[6]);
-			this.AeSettingTab8Control.SetSetting(s.Controllers[7]);
+			this.AeSettingTab1Control.SetSetting(series.Controllers[0]);
+			this.AeSettingTab2Control.SetSetting(series.Controllers[1]);
+			this.AeSettingTab3Control.SetSetting(series.Controllers[2]);
+			this.AeSettingTab4Control.SetSetting(series.Controllers[3]);
+			this.AeSettingTab5Control.SetSetting(series.Controllers[4]);
+			this.AeSettingTab6Control.SetSetting(series.Controllers[5]);
+			this.AeSettingTab7Control.SetSetting(series.Controllers[6]);
+			this.AeSettingTab8Control.SetSetting(series.Controllers[7]);
 		}
 
 		private void SeriesSettingDialog_Shown(object sender, System.EventArgs e)
@@ -97,7 +97,7 @@ namespace ReportTool.Dialogs
 			}
 
 			//  入力項目：AE
-			System.Action<ControllerSettingControl, int, ControllerSettingControl[]> s = (control, index, otherControls) => 
+			System.Action<ControllerSettingControl, int, ControllerSettingControl[]> validateController = (control, index, otherControls) => 
 			{
 				// Each unit is checked against the other seven, so a conflict between two units
 				// marks both tabs, not only the later one.
@@ -112,14 +112,14 @@ namespace ReportTool.Dialogs
 			// The index passed here is the tab position in AeSettingTabControl, which matches the
 			// order the pages are added in the designer; reordering the pages requires changing
 			// these indexes.
-			s.Invoke(this.AeSettingTab1Control, 0, new ControllerSettingControl[]{this.AeSettingTab2Control, this.AeSettingTab3Control, this.AeSettingTab4Control, this.AeSettingTab5Control, this.AeSettingTab6Control, this.AeSettingTab7Control, this.AeSettingTab8Control });
-			s.Invoke(this.AeSettingTab2Control, 1, new ControllerSettingControl[]{this.AeSettingTab1Control, this.AeSettingTab3Control, this.AeSettingTab4Control, this.AeSettingTab5Control, this.AeSettingTab6Control, this.AeSettingTab7Control, this.AeSettingTab8Control });
-			s.Invoke(this.AeSettingTab3Control, 2, new ControllerSettingControl[]{this.AeSettingTab1Control, this.AeSettingTab2Control, this.AeSettingTab4Control, this.AeSettingTab5Control, this.AeSettingTab6Control, this.AeSettingTab7Control, this.AeSettingTab8Control });
-			s.Invoke(this.AeSettingTab4Control, 3, new ControllerSettingControl[]{this.AeSettingTab1Control, this.AeSettingTab2Control, this.AeSettingTab3Control, this.AeSettingTab5Control, this.AeSettingTab6Control, this.AeSettingTab7Control, this.AeSettingTab8Control });
-			s.Invoke(this.AeSettingTab5Control, 4, new ControllerSettingControl[]{this.AeSettingTab1Control, this.AeSettingTab2Control, this.AeSettingTab3Control, this.AeSettingTab4Control, this.AeSettingTab6Control, this.AeSettingTab7Control, this.AeSettingTab8Control });
-			s.Invoke(this.AeSettingTab6Control, 5, new ControllerSettingControl[]{this.AeSettingTab1Control, this.AeSettingTab2Control, this.AeSettingTab3Control, this.AeSettingTab4Control, this.AeSettingTab5Control, this.AeSettingTab7Control, this.AeSettingTab8Control });
-			s.Invoke(this.AeSettingTab7Control, 6, new ControllerSettingControl[]{this.AeSettingTab1Control, this.AeSettingTab2Control, this.AeSettingTab3Control, this.AeSettingTab4Control, this.AeSettingTab5Control, this.AeSettingTab6Control, this.AeSettingTab8Control });
-			s.Invoke(this.AeSettingTab8Control, 7, new ControllerSettingControl[]{this.AeSettingTab1Control, this.AeSettingTab2Control, this.AeSettingTab3Control, this.AeSettingTab4Control, this.AeSettingTab5Control, this.AeSettingTab6Control, this.AeSettingTab7Control });
+			validateController.Invoke(this.AeSettingTab1Control, 0, new ControllerSettingControl[]{this.AeSettingTab2Control, this.AeSettingTab3Control, this.AeSettingTab4Control, this.AeSettingTab5Control, this.AeSettingTab6Control, this.AeSettingTab7Control, this.AeSettingTab8Control });
+			validateController.Invoke(this.AeSettingTab2Control, 1, new ControllerSettingControl[]{this.AeSettingTab1Control, this.AeSettingTab3Control, this.AeSettingTab4Control, this.AeSettingTab5Control, this.AeSettingTab6Control, this.AeSettingTab7Control, this.AeSettingTab8Control });
+			validateController.Invoke(this.AeSettingTab3Control, 2, new ControllerSettingControl[]{this.AeSettingTab1Control, this.AeSettingTab2Control, this.AeSettingTab4Control, this.AeSettingTab5Control, this.AeSettingTab6Control, this.AeSettingTab7Control, this.AeSettingTab8Control });
+			validateController.Invoke(this.AeSettingTab4Control, 3, new ControllerSettingControl[]{this.AeSettingTab1Control, this.AeSettingTab2Control, this.AeSettingTab3Control, this.AeSettingTab5Control, this.AeSettingTab6Control, this.AeSettingTab7Control, this.AeSettingTab8Control });
+			validateController.Invoke(this.AeSettingTab5Control, 4, new ControllerSettingControl[]{this.AeSettingTab1Control, this.AeSettingTab2Control, this.AeSettingTab3Control, this.AeSettingTab4Control, this.AeSettingTab6Control, this.AeSettingTab7Control, this.AeSettingTab8Control });
+			validateController.Invoke(this.AeSettingTab6Control, 5, new ControllerSettingControl[]{this.AeSettingTab1Control, this.AeSettingTab2Control, this.AeSettingTab3Control, this.AeSettingTab4Control, this.AeSettingTab5Control, this.AeSettingTab7Control, this.AeSettingTab8Control });
+			validateController.Invoke(this.AeSettingTab7Control, 6, new ControllerSettingControl[]{this.AeSettingTab1Control, this.AeSettingTab2Control, this.AeSettingTab3Control, this.AeSettingTab4Control, this.AeSettingTab5Control, this.AeSettingTab6Control, this.AeSettingTab8Control });
+			validateController.Invoke(this.AeSettingTab8Control, 7, new ControllerSettingControl[]{this.AeSettingTab1Control, this.AeSettingTab2Control, this.AeSettingTab3Control, this.AeSettingTab4Control, this.AeSettingTab5Control, this.AeSettingTab6Control, this.AeSettingTab7Control });
 
 			return ret;
 		}
@@ -202,7 +202,7 @@ namespace ReportTool.Dialogs
 			this.UnitSettingGroupTitleControl = new ReportTool.Controls.GroupTitleControl();
 			this.AeSettingTabErrorProvider = new ReportTool.CustomControls.TabErrorProvider();
 			this.SeriesNameLabel = new System.Windows.Forms.Label();
-			this.StoppedDataFlowLayoutPanel = new System.Windows.Forms.FlowLayoutPanel();
+			this.SeriesNameFlowLayoutPanel = new System.Windows.Forms.FlowLayoutPanel();
 			this.SeriesNameTextBox = new System.Windows.Forms.TextBox();
 			this.ReportSettingPanel = new System.Windows.Forms.Panel();
 			this.InformationPictureBox = new System.Windows.Forms.PictureBox();
@@ -226,7 +226,7 @@ namespace ReportTool.Dialogs
 			this.AeSettingTab7Panel.SuspendLayout();
 			this.AeSettingTab8TabPage.SuspendLayout();
 			this.AeSettingTab8Panel.SuspendLayout();
-			this.StoppedDataFlowLayoutPanel.SuspendLayout();
+			this.SeriesNameFlowLayoutPanel.SuspendLayout();
 			this.ReportSettingPanel.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.InformationPictureBox)).BeginInit();
 			this.SuspendLayout();
@@ -575,17 +575,17 @@ namespace ReportTool.Dialogs
 			this.SeriesNameLabel.TabIndex = 0;
 			this.SeriesNameLabel.Text = "系統名称";
 			// 
-			// StoppedDataFlowLayoutPanel
+			// SeriesNameFlowLayoutPanel
 			// 
-			this.StoppedDataFlowLayoutPanel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+			this.SeriesNameFlowLayoutPanel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-			this.StoppedDataFlowLayoutPanel.Controls.Add(this.SeriesNameTextBox);
-			this.StoppedDataFlowLayoutPanel.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-			this.StoppedDataFlowLayoutPanel.Location = new System.Drawing.Point(120, 0);
-			this.StoppedDataFlowLayoutPanel.Margin = new System.Windows.Forms.Padding(0);
-			this.StoppedDataFlowLayoutPanel.Name = "StoppedDataFlowLayoutPanel";
-			this.StoppedDataFlowLayoutPanel.Size = new System.Drawing.Size(350, 30);
-			this.StoppedDataFlowLayoutPanel.TabIndex = 1;
+			this.SeriesNameFlowLayoutPanel.Controls.Add(this.SeriesNameTextBox);
+			this.SeriesNameFlowLayoutPanel.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+			this.SeriesNameFlowLayoutPanel.Location = new System.Drawing.Point(120, 0);
+			this.SeriesNameFlowLayoutPanel.Margin = new System.Windows.Forms.Padding(0);
+			this.SeriesNameFlowLayoutPanel.Name = "SeriesNameFlowLayoutPanel";
+			this.SeriesNameFlowLayoutPanel.Size = new System.Drawing.Size(350, 30);
+			this.SeriesNameFlowLayoutPanel.TabIndex = 1;
 			// 
 			// SeriesNameTextBox
 			// 
@@ -601,7 +601,7 @@ namespace ReportTool.Dialogs
 			// 
 			this.ReportSettingPanel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-			this.ReportSettingPanel.Controls.Add(this.StoppedDataFlowLayoutPanel);
+			this.ReportSettingPanel.Controls.Add(this.SeriesNameFlowLayoutPanel);
 			this.ReportSettingPanel.Controls.Add(this.SeriesNameLabel);
 			this.ReportSettingPanel.Location = new System.Drawing.Point(20, 40);
 			this.ReportSettingPanel.Name = "ReportSettingPanel";
@@ -660,8 +660,8 @@ namespace ReportTool.Dialogs
 			this.AeSettingTab7Panel.ResumeLayout(false);
 			this.AeSettingTab8TabPage.ResumeLayout(false);
 			this.AeSettingTab8Panel.ResumeLayout(false);
-			this.StoppedDataFlowLayoutPanel.ResumeLayout(false);
-			this.StoppedDataFlowLayoutPanel.PerformLayout();
+			this.SeriesNameFlowLayoutPanel.ResumeLayout(false);
+			this.SeriesNameFlowLayoutPanel.PerformLayout();
 			this.ReportSettingPanel.ResumeLayout(false);
 			this.ReportSettingPanel.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.InformationPictureBox)).EndInit();
@@ -701,7 +701,7 @@ namespace ReportTool.Dialogs
         private System.Windows.Forms.TabPage AeSettingTab7TabPage;
         private System.Windows.Forms.TabPage AeSettingTab8TabPage;
         private System.Windows.Forms.Panel ReportSettingPanel;
-		private System.Windows.Forms.FlowLayoutPanel StoppedDataFlowLayoutPanel;
+		private System.Windows.Forms.FlowLayoutPanel SeriesNameFlowLayoutPanel;
 		private System.Windows.Forms.TextBox SeriesNameTextBox;
 		private System.Windows.Forms.Label SeriesNameLabel;
 		private System.Windows.Forms.PictureBox InformationPictureBox;
